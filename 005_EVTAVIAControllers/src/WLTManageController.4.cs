@@ -9,7 +9,7 @@ using EVTAVIA.Common;
 
 namespace EVTAVIA.Controllers
 {
-    public class WLTManageController : BaseController
+    public partial class WLTManageController : BaseController
     {
 
         /// <summary>

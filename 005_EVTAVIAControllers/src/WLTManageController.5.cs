@@ -13,7 +13,7 @@ using WMS.Commons;
 
 namespace EVTAVIA.Controllers
 {
-    public class WLTManageController : BaseController
+    public partial class WLTManageController : BaseController
     {
         /// <summary>
         /// Returns a JSON status reply; code 0 means the lookup ran, and message carries "true" or

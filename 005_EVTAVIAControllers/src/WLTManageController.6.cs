@@ -6,7 +6,7 @@ using EVTAVIA.Common.Helpers;
 
 namespace EVTAVIA.Controllers
 {
-    public class WLTManageController : BaseController
+    public partial class WLTManageController : BaseController
     {
         /// <summary>
         /// The display names travel alongside their IDs, so both are passed straight through to the

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace WELRENIX
 {
-    class PhoneSqlInstaller : BasePhoneInterface
+    partial class PhoneSqlInstaller : BasePhoneInterface
     {
       
         public override bool Initial_Belrator_UserLimitNew()

@@ -9,7 +9,7 @@ using Model.JsonClass;
 
 namespace DBUtility.PhoneInterface
 {
-    public abstract class BasePhoneInterface
+    public abstract partial class BasePhoneInterface
     {
         public DataTable GetData(LookBtypeImageRootObject Model)
         {

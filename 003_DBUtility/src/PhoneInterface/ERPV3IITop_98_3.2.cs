@@ -11,7 +11,7 @@ namespace DBUtility.PhoneInterface
     /// <summary>
     /// ERPV3环境获取价格执行轨迹接口
     /// </summary>
-    public class ERPV3IITop_98_3 : BasePhoneInterface
+    public partial class ERPV3IITop_98_3 : BasePhoneInterface
     {
         /// <summary>
         /// 获取价格执行轨迹

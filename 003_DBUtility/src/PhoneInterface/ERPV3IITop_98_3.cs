@@ -7,7 +7,7 @@ namespace DBUtility.PhoneInterface
     /// <summary>
     /// Phone adapter for this back end; behaviour comes from BasePhoneInterface.
     /// </summary>
-    public class ERPV3IITop_98_3 : BasePhoneInterface
+    public partial class ERPV3IITop_98_3 : BasePhoneInterface
     {
         /// <summary>
         /// Each adapter instance creates and owns its own helper.

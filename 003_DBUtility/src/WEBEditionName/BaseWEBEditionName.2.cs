@@ -12,7 +12,7 @@ namespace DBUtility.WEBEditionName
     /// Data access for the web edition's registration and trade-type tables; every method opens its
     /// connection string from the database name passed in.
     /// </summary>
-    public abstract class BaseWEBEditionName
+    public abstract partial class BaseWEBEditionName
     {
         /// <summary>
         /// Doubles single quotes so a value can sit inside a quoted SQL literal; null stays null.

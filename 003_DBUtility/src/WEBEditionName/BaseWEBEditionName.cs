@@ -4,7 +4,7 @@ using DBUtility;
 
 namespace DBUtility.WEBEditionName
 {
-    public abstract class BaseWEBEditionName
+    public abstract partial class BaseWEBEditionName
     {
         /// <summary>
         /// Runs two queries for the same bill. The first only sets sort, and the second supplies

@@ -9,7 +9,7 @@ using System.Data.Common;
 
 namespace DBUtility.WEBEditionName
 {
-    class BillImageExporter : BaseWEBEditionName
+    partial class BillImageExporter : BaseWEBEditionName
     {
         /// <summary>
         /// 查询绩效统计报表

@@ -15,7 +15,7 @@ using DBModel.ST;
 
 namespace DBUtility.WEBEditionName
 {
-    class BillImageExporter : BaseWEBEditionName
+    partial class BillImageExporter : BaseWEBEditionName
     {
         /// <summary>
         /// 获取下注详情的数据（具体到一个玩家在某个游戏类型下的历史下注详情）

@@ -8,7 +8,7 @@ namespace DBUtility.WEBEditionName
     /// <summary>
     /// 主要处理版本18.5的重写
     /// </summary>
-    class BillImageExporter : BaseWEBEditionName
+    partial class BillImageExporter : BaseWEBEditionName
     {
         public override DataTable GetDisplayPlanOfBTypeData(string DisplayBillID, string DBName)
         {

@@ -8,7 +8,7 @@ using Singletons;
 
 namespace DBUtility.WEBEditionName
 {
-    internal class HHIIOrTop_12_8 : BaseWEBEditionName
+    internal partial class HHIIOrTop_12_8 : BaseWEBEditionName
     {
         public override DataTable GetCheckTableList(string sql, string DBName)
         {

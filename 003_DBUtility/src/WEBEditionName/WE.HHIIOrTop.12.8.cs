@@ -2,7 +2,7 @@ using System.Data;
 
 namespace DBUtility.WEBEditionName
 {
-    class HHIIOrTop_12_8 : BaseWEBEditionName
+    partial class HHIIOrTop_12_8 : BaseWEBEditionName
     {
         public override DataTable ExportImages(string agreementBillID,string dBName)
         {

@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="src/EVTAVIA/AndroidWebSevice.asmx.cs" Class="EVTAVIA.AndroidWebSevice" %>
