@@ -32,6 +32,7 @@ namespace SqlServerStandIn
         readonly HashSet<string> attached = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
         SQLiteConnection connection;
         byte[] transaction;
+        int? returnValue;
 
         public string Catalog { get; private set; }
         public int Spid { get; }
@@ -140,7 +141,7 @@ namespace SqlServerStandIn
             foreach (string batch in TsqlRewriter.SplitBatches(sql))
             {
                 Masked masked = TsqlRewriter.Mask(batch);
-                if (!RunStatements(masked.Text, masked, parameters, reply, doneToken)) return;
+                if (!RunStatements(masked.Text, masked, parameters, reply, doneToken) || returnValue.HasValue) return;
             }
         }
 
@@ -160,6 +161,14 @@ namespace SqlServerStandIn
                 return;
             }
             Run(body, parameters, reply, 0xFF);
+        }
+
+        /// <summary>The value of the RETURN statement that ended the last procedure, 0 if none.</summary>
+        public int TakeReturnValue()
+        {
+            int v = returnValue ?? 0;
+            returnValue = null;
+            return v;
         }
 
         bool RunStatements(string text, Masked masked, Dictionary<string, object> parameters, TdsReply reply, int doneToken)
@@ -261,9 +270,21 @@ namespace SqlServerStandIn
                     object value = masked.LiteralValue(v) ?? (v.StartsWith("@") ? Lookup(parameters, v) : v.ToUpperInvariant() == "NULL" ? null : (object)double.Parse(v, System.Globalization.CultureInfo.InvariantCulture));
                     args[a.Groups[1].Value] = value;
                 }
-                int before = reply.ToArray().Length;
                 RunProcedure(m.Groups[1].Value, args, reply);
+                returnValue = null;
                 if (reply.HasError) return false;
+            }
+            else if ((m = Regex.Match(s, @"^RETURN\b(.*)$", RegexOptions.Singleline | I)).Success)
+            {
+                string expr = m.Groups[1].Value.Trim();
+                if (expr.Length == 0) returnValue = 0;
+                else
+                {
+                    string select = TsqlRewriter.Rewrite("SELECT " + expr, masked, this);
+                    using (var cmd = Command(masked.Unmask(select), select, parameters))
+                        returnValue = Convert.ToInt32(cmd.ExecuteScalar() ?? 0);
+                }
+                return false;
             }
             else if (Regex.IsMatch(s, @"^DECLARE\b", I))
             {

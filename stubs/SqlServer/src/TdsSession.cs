@@ -84,6 +84,7 @@ namespace SqlServerStandIn
                 if (type == SqlBatch)
                 {
                     runner.Run(r.Text(data.Length - r.Pos), null, reply, 0xFD);
+                    runner.TakeReturnValue();
                     reply.FinishBatch();
                 }
                 else if (type == Rpc)
@@ -195,7 +196,8 @@ namespace SqlServerStandIn
                     foreach (var a in args) parameters[a.Key] = a.Value;
                     runner.RunProcedure(name, parameters, reply);
                 }
-                reply.ReturnStatus(reply.HasError ? -6 : 0);
+                int status = runner.TakeReturnValue();
+                reply.ReturnStatus(reply.HasError ? -6 : status);
                 reply.Done(0xFE, (reply.HasError ? TdsReply.DoneError : 0) | (last ? 0 : TdsReply.DoneMore), 0, 0);
                 reply.HasError = false;
             }

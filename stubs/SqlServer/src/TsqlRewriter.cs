@@ -271,8 +271,6 @@ namespace SqlServerStandIn
             s = RewriteCalls(s, "MONTH", a => a.Count == 1 ? DatePart("month", a[0]) : null);
             s = RewriteCalls(s, "DAY", a => a.Count == 1 ? DatePart("day", a[0]) : null);
             s = RewriteCalls(s, "DATEPART", a => a.Count == 2 ? DatePart(a[0].Trim().ToLowerInvariant(), a[1]) : null);
-            s = RewriteCalls(s, "DATEADD", a => a.Count == 3 ? DateAdd(a[0].Trim().ToLowerInvariant(), a[1], a[2]) : null);
-            s = RewriteCalls(s, "DATEDIFF", a => a.Count == 3 ? DateDiff(a[0].Trim().ToLowerInvariant(), a[1], a[2]) : null);
             s = RewriteCalls(s, "CHARINDEX", a => a.Count >= 2 ? "instr(" + a[1] + ", " + a[0] + ")" : null);
             s = RewriteCalls(s, "OBJECT_ID", a => ObjectId(masked.LiteralValue(a[0]), ctx));
             s = RewriteTop(s);
@@ -325,14 +323,11 @@ namespace SqlServerStandIn
         {
             switch (style)
             {
-                case "121": case "21": case "126": case "127": return "%Y-%m-%d %H:%M:%f";
+                case "121": case "21": case "126": return "%Y-%m-%d %H:%M:%f";
                 case "23": return "%Y-%m-%d";
                 case "111": return "%Y/%m/%d";
                 case "112": return "%Y%m%d";
-                case "102": return "%Y.%m.%d";
-                case "101": return "%m/%d/%Y";
-                case "103": return "%d/%m/%Y";
-                case "108": case "8": case "24": return "%H:%M:%S";
+                case "108": case "8": return "%H:%M:%S";
                 default: return "%Y-%m-%d %H:%M:%S";
             }
         }
@@ -345,49 +340,12 @@ namespace SqlServerStandIn
                 case "year": case "yy": case "yyyy": f = "%Y"; break;
                 case "month": case "mm": case "m": f = "%m"; break;
                 case "day": case "dd": case "d": f = "%d"; break;
-                case "dayofyear": case "dy": case "y": f = "%j"; break;
-                case "week": case "wk": case "ww": f = "%W"; break;
                 case "hour": case "hh": f = "%H"; break;
                 case "minute": case "mi": case "n": f = "%M"; break;
                 case "second": case "ss": case "s": f = "%S"; break;
-                case "weekday": case "dw": return "(CAST(strftime('%w', " + expr + ") AS INTEGER) + 1)";
-                case "quarter": case "qq": case "q": return "((CAST(strftime('%m', " + expr + ") AS INTEGER) + 2) / 3)";
                 default: return null;
             }
             return "CAST(strftime('" + f + "', " + expr + ") AS INTEGER)";
-        }
-
-        static string DateAdd(string part, string n, string expr)
-        {
-            string unit;
-            switch (part)
-            {
-                case "year": case "yy": case "yyyy": unit = "years"; break;
-                case "month": case "mm": case "m": unit = "months"; break;
-                case "day": case "dd": case "d": unit = "days"; break;
-                case "week": case "wk": case "ww": unit = "days"; n = "(" + n + ") * 7"; break;
-                case "hour": case "hh": unit = "hours"; break;
-                case "minute": case "mi": case "n": unit = "minutes"; break;
-                case "second": case "ss": case "s": unit = "seconds"; break;
-                default: return null;
-            }
-            return "datetime(" + expr + ", (" + n + ") || ' " + unit + "')";
-        }
-
-        static string DateDiff(string part, string from, string to)
-        {
-            string year = "(CAST(strftime('%Y', " + to + ") AS INTEGER) - CAST(strftime('%Y', " + from + ") AS INTEGER))";
-            switch (part)
-            {
-                case "year": case "yy": case "yyyy": return year;
-                case "month": case "mm": case "m":
-                    return "(" + year + " * 12 + CAST(strftime('%m', " + to + ") AS INTEGER) - CAST(strftime('%m', " + from + ") AS INTEGER))";
-                case "day": case "dd": case "d": return "CAST(julianday(date(" + to + ")) - julianday(date(" + from + ")) AS INTEGER)";
-                case "hour": case "hh": return "CAST((julianday(" + to + ") - julianday(" + from + ")) * 24 AS INTEGER)";
-                case "minute": case "mi": case "n": return "CAST((julianday(" + to + ") - julianday(" + from + ")) * 1440 AS INTEGER)";
-                case "second": case "ss": case "s": return "CAST((julianday(" + to + ") - julianday(" + from + ")) * 86400 AS INTEGER)";
-                default: return null;
-            }
         }
 
         /// <summary>Replaces calls NAME(args): innermost (rightmost) first; f returns null to keep a call.</summary>
