@@ -220,7 +220,7 @@ namespace SqlServerStandIn
             {
                 k = Kind.Decimal;
                 Match m = Regex.Match(d, @"\(\s*\d+\s*,\s*(\d+)\s*\)");
-                scale = m.Success ? Math.Min(int.Parse(m.Groups[1].Value), 38) : d.Contains("money") ? 4 : 0;
+                scale = m.Success ? Math.Min(int.Parse(m.Groups[1].Value), 28) : d.Contains("money") ? 4 : 0;
             }
             else if (d.Contains("float") || d.Contains("real") || d.Contains("double")) k = Kind.Float;
             else if (d.Contains("char") || d.Contains("text") || d.Contains("xml") || d == "sysname") k = Kind.NVarChar;

@@ -78,30 +78,44 @@ namespace SqlServerStandIn
             }
             else
             {
-                if ((status & 0x18) != 0) ResetConnection(reply);
-                var r = new Reader(data);
-                r.SkipAllHeaders();
-                if (type == SqlBatch)
+                try
                 {
-                    runner.Run(r.Text(data.Length - r.Pos), null, reply, 0xFD);
-                    runner.TakeReturnValue();
-                    reply.FinishBatch();
+                    HandleRequest(type, status, data, reply);
                 }
-                else if (type == Rpc)
+                catch (Exception e) when (!(e is IOException))
                 {
-                    HandleRpc(r, reply);
-                }
-                else if (type == TransactionManager)
-                {
-                    HandleTransaction(r, reply);
-                }
-                else
-                {
-                    reply.Error(50000, "The stand-in does not handle TDS packet type " + type + ".");
+                    reply = new TdsReply();
+                    reply.Error(50000, "SQL Server stand-in: " + e.Message);
                     reply.FinishBatch();
                 }
             }
             Send(reply.ToArray());
+        }
+
+        void HandleRequest(int type, int status, byte[] data, TdsReply reply)
+        {
+            if ((status & 0x18) != 0) ResetConnection(reply);
+            var r = new Reader(data);
+            r.SkipAllHeaders();
+            if (type == SqlBatch)
+            {
+                runner.Run(r.Text(data.Length - r.Pos), null, reply, 0xFD);
+                runner.TakeReturnValue();
+                reply.FinishBatch();
+            }
+            else if (type == Rpc)
+            {
+                HandleRpc(r, reply);
+            }
+            else if (type == TransactionManager)
+            {
+                HandleTransaction(r, reply);
+            }
+            else
+            {
+                reply.Error(50000, "The stand-in does not handle TDS packet type " + type + ".");
+                reply.FinishBatch();
+            }
         }
 
         byte[] PreLoginReply()
