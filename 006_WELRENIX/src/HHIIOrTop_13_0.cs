@@ -30,7 +30,7 @@ namespace WELRENIX
             // Extra SQL goes after the normal install text and its patch, so it runs last.
             SQLCmdText = StringHelper.GetStringN(SQLCmdText, SqlStr);
             // All statements run in one transaction, so any failure leaves none applied.
-            return DBHelperSQL.ExecuteSqlTran(this, SQLCmdText, InstallData);
+            return DbHelperSQL.ExecuteSqlTran(this, SQLCmdText, InstallData);
         }
         public override bool Initial_Belrator_UserLimitNew()
         {

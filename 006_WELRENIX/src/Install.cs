@@ -400,7 +400,7 @@ namespace WELRENIX
             // The whole accumulated script is sent as one text in a single call. Statements
             // therefore run in append order, and a row is visible to later statements in the same
             // batch.
-            int ret = DbHelperSQL.ExecuteSqlByTime(ScriptStrBuilder.ToString());
+            int ret = DBUtility.DbHelperSQL.ExecuteSqlByTime(ScriptStrBuilder.ToString());
             // createTableResult is set once and never changed, so the caller gets true whenever no
             // exception escapes ExecuteSqlByTime.
             return createTableResult;

@@ -30,7 +30,7 @@ namespace DBUtility.PhoneInterface
             }
             string strWhere = string.Format(@" AND YearID IN( ", sql);
 
-            DataSet ds = SqlHelperSQLite.ExecuteDataset(DbName, CommandType.Text, strWhere);
+            DataSet ds = DbHelperSQLite.ExecuteDataset(DbName, CommandType.Text, strWhere);
             return ds.Tables[0];
         }
     }

@@ -44,14 +44,14 @@ namespace DBUtility.WEBEditionName
             StringBuilder strSql = new StringBuilder();
             bool reb = false;
             string sql = "Select * from RegisterData where UniqueID='" + SqlText(uniqueid) + "'" + wherestr;
-            DataTable dtcount = DBHelperSQLite.CreateDBHelperSQLite().Getdt(DBHelperSQLite.CreateDBHelperSQLite().MyConnnectStr(DbName), sql);
+            DataTable dtcount = DbHelperSQLite.CreateDBHelperSQLite().Getdt(DbHelperSQLite.CreateDBHelperSQLite().MyConnnectStr(DbName), sql);
             if (dtcount.Rows.Count > 0)
             {
                 // Rejects the request when the comma-separated PC list holds more entries than
                 // PCCount minus CusNum, with an empty CusNum counted as zero. Example: PCCount 5,
                 // CusNum 2 and "a,b,c,d" gives 4 > 3, so false. An empty pcid still splits into
                 // one entry.
-                if (pcid.Split(',').Length > Convert.ToInt32(Convert.ToInt32(DBHelperSQLite.CreateDBHelperSQLite().Getdt(DBHelperSQLite.CreateDBHelperSQLite().MyConnnectStr(DbName), "select * from RegisterData where UniqueID='" + SqlText(uniqueid) + "'" + wherestr).Rows[0]["PCCount"]) -(dtcount.Rows[0]["CusNum"].ToString() == "" ? 0 : Convert.ToInt32(dtcount.Rows[0]["CusNum"]))))
+                if (pcid.Split(',').Length > Convert.ToInt32(Convert.ToInt32(DbHelperSQLite.CreateDBHelperSQLite().Getdt(DbHelperSQLite.CreateDBHelperSQLite().MyConnnectStr(DbName), "select * from RegisterData where UniqueID='" + SqlText(uniqueid) + "'" + wherestr).Rows[0]["PCCount"]) -(dtcount.Rows[0]["CusNum"].ToString() == "" ? 0 : Convert.ToInt32(dtcount.Rows[0]["CusNum"]))))
                 {
                     reb = false;
                 }
@@ -77,7 +77,7 @@ namespace DBUtility.WEBEditionName
                     // The update reuses the RegisterData filter, so only RUpdateInfo rows with the
                     // same id and name change.
                     strSql.Append(" where UniqueID='" + SqlText(uniqueid) + "'" + wherestr);
-                    reb = (DBHelperSQLite.CreateDBHelperSQLite().Update(DBHelperSQLite.CreateDBHelperSQLite().MyConnnectStr(DbName), strSql.ToString()) >= 1 ? true : false);
+                    reb = (DbHelperSQLite.CreateDBHelperSQLite().Update(DbHelperSQLite.CreateDBHelperSQLite().MyConnnectStr(DbName), strSql.ToString()) >= 1 ? true : false);
                 }
             }
             return reb;
@@ -102,12 +102,12 @@ namespace DBUtility.WEBEditionName
             StringBuilder strSql = new StringBuilder();
             bool reb = false;
             string sql = "Select * from RegisterData where UniqueID='" + SqlText(uniqueid) + "'" + wherestr;
-            DataTable dtcount = DBHelperSQLite.CreateDBHelperSQLite().Getdt(DBHelperSQLite.CreateDBHelperSQLite().MyConnnectStr(DbName), sql);
+            DataTable dtcount = DbHelperSQLite.CreateDBHelperSQLite().Getdt(DbHelperSQLite.CreateDBHelperSQLite().MyConnnectStr(DbName), sql);
             if (dtcount.Rows.Count > 0)
             {
                 // Same machine-count limit as UpdateRegisterData: more PCs than PCCount minus
                 // CusNum means nothing is written.
-                if (pcid.Split(',').Length > Convert.ToInt32(Convert.ToInt32(DBHelperSQLite.CreateDBHelperSQLite().Getdt(DBHelperSQLite.CreateDBHelperSQLite().MyConnnectStr(DbName), "select * from RegisterData where UniqueID='" + SqlText(uniqueid) + "'" + wherestr).Rows[0]["PCCount"]) - (dtcount.Rows[0]["CusNum"].ToString() == "" ? 0 : Convert.ToInt32(dtcount.Rows[0]["CusNum"]))))
+                if (pcid.Split(',').Length > Convert.ToInt32(Convert.ToInt32(DbHelperSQLite.CreateDBHelperSQLite().Getdt(DbHelperSQLite.CreateDBHelperSQLite().MyConnnectStr(DbName), "select * from RegisterData where UniqueID='" + SqlText(uniqueid) + "'" + wherestr).Rows[0]["PCCount"]) - (dtcount.Rows[0]["CusNum"].ToString() == "" ? 0 : Convert.ToInt32(dtcount.Rows[0]["CusNum"]))))
                 {
                     reb = false;
                 }
@@ -117,7 +117,7 @@ namespace DBUtility.WEBEditionName
                     strSql.Append("Type,UniqueID,PCID,Cusercode,Company,Sheng,Shi,Person,Tel,Usercount,PayFor,banben,comefrom,virualname");
                     strSql.Append(") values ('" + SqlText(type) + "','" + SqlText(uniqueid) + "','" + SqlText(pcid) + "','" + SqlText(Cusercode) + "','" + SqlText(Company) + "','" + SqlText(Sheng) + "','" + SqlText(Shi) + "','" + SqlText(Person) + "','" + SqlText(Tel) + "','" + SqlText(Usercount) + "','" + SqlText(PayFor) + "','" + SqlText(banben) + "','网页注册','"+ SqlText(virualname) + "'");
                     strSql.Append(")");
-                    reb = (DBHelperSQLite.CreateDBHelperSQLite().Update(DBHelperSQLite.CreateDBHelperSQLite().MyConnnectStr(DbName), strSql.ToString()) >= 1 ? true : false);
+                    reb = (DbHelperSQLite.CreateDBHelperSQLite().Update(DbHelperSQLite.CreateDBHelperSQLite().MyConnnectStr(DbName), strSql.ToString()) >= 1 ? true : false);
                 }
             }
             return reb;
@@ -130,7 +130,7 @@ namespace DBUtility.WEBEditionName
         public DataTable GetIndustryType(string DBName)
         {
             string sql = "select * from IndustryTypeName order by type";
-            DataTable dt = DBHelperSQLite.CreateDBHelperSQLite().Getdt(DBHelperSQLite.CreateDBHelperSQLite().MyConnnectStr(DBName), sql);
+            DataTable dt = DbHelperSQLite.CreateDBHelperSQLite().Getdt(DbHelperSQLite.CreateDBHelperSQLite().MyConnnectStr(DBName), sql);
             return dt;
         }
         #endregion
@@ -141,7 +141,7 @@ namespace DBUtility.WEBEditionName
         public bool DelTrade(int Nub,string DBName)
         {
             string sql = string.Format("delete from TradeType where nubid={0}", Nub);
-            return DBHelperSQLite.CreateDBHelperSQLite().Update(DBHelperSQLite.CreateDBHelperSQLite().MyConnnectStr(DBName), sql) >= 1 ? true : false;
+            return DbHelperSQLite.CreateDBHelperSQLite().Update(DbHelperSQLite.CreateDBHelperSQLite().MyConnnectStr(DBName), sql) >= 1 ? true : false;
         }
         #endregion
         #region 增加贸易类型
@@ -152,7 +152,7 @@ namespace DBUtility.WEBEditionName
         public bool AddTrade(string tradeName,string DBName)
         {
             string sql = string.Format("select * from TradeType where TradeTypeName='{0}'",SqlText(tradeName));
-            DataTable dt = DBHelperSQLite.CreateDBHelperSQLite().Getdt(DBHelperSQLite.CreateDBHelperSQLite().MyConnnectStr(DBName), sql);
+            DataTable dt = DbHelperSQLite.CreateDBHelperSQLite().Getdt(DbHelperSQLite.CreateDBHelperSQLite().MyConnnectStr(DBName), sql);
             if (dt != null && dt.Rows.Count > 0)
             {
                 // ISZERO is read as an integer, so a non-zero value counts as set; a null there
@@ -160,7 +160,7 @@ namespace DBUtility.WEBEditionName
                 if (Convert.ToBoolean(Convert.ToInt32(dt.Rows[0]["ISZERO"])))
                 {
                     string sql2 = string.Format("update TradeType set ISZERO=0,createtimes='{0}' where nubid={1}", DateTime.Now.ToString(), dt.Rows[0]["nubid"]);
-                    return DBHelperSQLite.CreateDBHelperSQLite().Update(DBHelperSQLite.CreateDBHelperSQLite().MyConnnectStr(DBName), sql2) >= 1 ? true : false;
+                    return DbHelperSQLite.CreateDBHelperSQLite().Update(DbHelperSQLite.CreateDBHelperSQLite().MyConnnectStr(DBName), sql2) >= 1 ? true : false;
                 }
                 else
                 {
@@ -171,7 +171,7 @@ namespace DBUtility.WEBEditionName
             {
                 // New trade types start with ISZERO 0, the same state a revived row gets.
                 string sql2 = string.Format("insert into TradeType(TradeTypeName,createtimes,ISZERO) values('{0}','{1}',0)", SqlText(tradeName),DateTime.Now.ToString());
-                return DBHelperSQLite.CreateDBHelperSQLite().Update(DBHelperSQLite.CreateDBHelperSQLite().MyConnnectStr(DBName), sql2) >= 1 ? true : false;
+                return DbHelperSQLite.CreateDBHelperSQLite().Update(DbHelperSQLite.CreateDBHelperSQLite().MyConnnectStr(DBName), sql2) >= 1 ? true : false;
             }
         }
         #endregion
