@@ -48,6 +48,7 @@ namespace Backend.Tests.DBUtility
             SqlHelper.ExecuteTable(db.Conn(db.RuntimeDbName), CommandType.Text, "INSERT INTO Users(Id, Dept) VALUES(@Id, 6)", new SqlDbParameters().Add("@Id", userId));
             Assert.Equal("6", DBUtilityInstance.GetRuntimeInstance().GetDepNoByUserID(userId));
             Assert.Equal(string.Empty, DBUtilityInstance.GetRuntimeInstance().GetDepNoByUserID("nobody"));
+            Assert.InRange(DateHelper.GetServerDate(), DateTime.Now.AddDays(-1), DateTime.Now.AddDays(1));
         }
     }
 }
