@@ -11,16 +11,23 @@ if [ -f ../shared/limits.py ]; then
 fi
 
 # The SQL Server stand-in (stubs/SqlServer) on its configured port, with a fresh data folder; stopped on exit.
+# If the port is taken (another checkout's tests), it retries for up to two minutes.
 SQLDATA="$(mktemp -d /tmp/backend-sqldata.XXXXXX)"
-mono stubs/SqlServer/bin/SqlServerStandIn.exe --data "$SQLDATA" >"$SQLDATA.log" 2>&1 &
-SQLPID=$!
-trap 'kill "$SQLPID" 2>/dev/null; wait "$SQLPID" 2>/dev/null; rm -rf "$SQLDATA" "$SQLDATA.log"' EXIT
-for _ in $(seq 1 100); do
+SQLPID=
+trap 'if [ -n "$SQLPID" ]; then kill "$SQLPID" 2>/dev/null; wait "$SQLPID" 2>/dev/null; fi; rm -rf "$SQLDATA" "$SQLDATA.log"' EXIT
+for _ in $(seq 1 120); do
+    mono stubs/SqlServer/bin/SqlServerStandIn.exe --data "$SQLDATA" >"$SQLDATA.log" 2>&1 &
+    SQLPID=$!
+    for _ in $(seq 1 100); do
+        kill -0 "$SQLPID" 2>/dev/null && ! grep -q '^listening' "$SQLDATA.log" || break
+        sleep 0.1
+    done
     grep -q '^listening' "$SQLDATA.log" && break
-    kill -0 "$SQLPID" 2>/dev/null || break
-    sleep 0.1
+    kill "$SQLPID" 2>/dev/null; wait "$SQLPID" 2>/dev/null
+    SQLPID=
+    sleep 1
 done
-grep -q '^listening' "$SQLDATA.log" || { echo "SQL Server stand-in did not start:"; cat "$SQLDATA.log"; exit 1; }
+[ -n "$SQLPID" ] || { echo "SQL Server stand-in did not start:"; cat "$SQLDATA.log"; exit 1; }
 
 RUNNER="$(ls "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)"
 mono "$RUNNER" tests/bin/Debug/Backend.Tests.dll -noshadow | tee .test.log
