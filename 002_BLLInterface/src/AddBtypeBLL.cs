@@ -25,7 +25,7 @@ namespace BLL.Interface
         {
             BasePhoneInterface bpi = GetPesonid(UPback.personid);
             RALMEVEL.HashObject.HashObject back = getphoneformat();
-            DataTable dt = GraspBaseData.LookBtypeImage(bpi, UPback);
+            DataTable dt = bpi.GetData(UPback);
             // The result is always marked success with IsEmptyData "1", even when the table has no
             // rows.
             back["Abonded"] = Model.sysdic._returnResult.success;
@@ -108,9 +108,7 @@ namespace BLL.Interface
                 // partner, and decides what the totals query may see.
                 gBLAPARTotal.AccessTypeId = gbd.IsSuperUser(model.CompanyId, model.personid, DBUtility.GraspBaseDataEnum.商家, model.BTypeId);
                 gBLAPARTotal.CompanyId = model.CompanyId;
-                // BTypeId is sent empty even though model.BTypeId was required above; the partner
-                // id is used only for the access check.
-                gBLAPARTotal.BTypeId = "";
+                gBLAPARTotal.BTypeId = model.BTypeId;
 
                 dt = GraspBaseData.GetWorkBenchBTypeColligateData(bpiNew, gBLAPARTotal, sysdic._charDate.Chi972);
 

@@ -16,7 +16,7 @@ namespace BLL.Interface
         /// </summary>
         public HashObject GetPhotoList(GetPhotoListObject Model)
         {
-            BasePhoneInterface BasePI = new BasePhoneInterface(Model.AccessToken);
+            BasePhoneInterface BasePI = GetPesonid(Model.AccessToken);
             #region 获取分页数名表
             int PageSize = BaseInterfaceBLL.NewPageSize;
             // PageIndex is 1-based and must parse as an integer. Page 1 starts at 0, and if
@@ -83,7 +83,7 @@ namespace BLL.Interface
         /// </summary>
         public HashObject GetBTypeHasDataImageType(GetBTypeHasDataImageType Model)
         {
-            BasePhoneInterface BasePI = new BasePhoneInterface(Model.AccessToken);
+            BasePhoneInterface BasePI = GetPesonid(Model.AccessToken);
             // The raw DataTable is handed to the success wrapper unchanged, with no per-row
             // mapping as in GetPhotoList.
             System.Data.DataTable dt =  SQLlist.GetBTypeHasDataPhotoType(BasePI, Model);

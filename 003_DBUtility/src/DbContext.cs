@@ -74,6 +74,16 @@ namespace DBUtility
         }
 
         /// <summary>
+        /// 按上下文类别打开账套数据库（连接模板 CommonData.DBCon）
+        /// </summary>
+        /// <param name="factory">上下文类别</param>
+        /// <param name="dbName">账套数据库名称</param>
+        public DbContext(CurrentDbContexFactory factory, string dbName)
+            : this(string.Format(CommonData.DBCon, dbName), typeof(SqlClientFactory))
+        {
+        }
+
+        /// <summary>
         /// 创建指定类别数据库的连接（未打开，Dapper 使用时自动打开）
         /// </summary>
         /// <param name="database">数据库类别</param>
@@ -218,6 +228,24 @@ namespace DBUtility
                 dt.Load(reader);
                 return dt;
             }
+        }
+
+        /// <summary>
+        /// 执行查询，返回全部结果集
+        /// </summary>
+        public DataSet ExecuteQueryDataSet(string sql, object param, IDbTransaction transaction, int? commandTimeout, CommandType commandType)
+        {
+            DataSet ds = new DataSet();
+            using (IDataReader reader = _connection.ExecuteReader(sql, param, transaction ?? _transaction, commandTimeout, commandType))
+            {
+                while (!reader.IsClosed)
+                {
+                    DataTable dt = new DataTable();
+                    dt.Load(reader);
+                    ds.Tables.Add(dt);
+                }
+            }
+            return ds;
         }
 
         /// <summary>

@@ -28,7 +28,7 @@ namespace DBUtility.PhoneInterface
                 DateTime nowDatetime = DateHelper.GetServerDate();
                 sql = sql + string.Format(" AND PlanYearCode = {0}", nowDatetime.Year);
             }
-            string strWhere = string.Format(@" AND YearID IN( ", sql);
+            string strWhere = string.Format(@"SELECT * FROM T_TaskScheduleYear WHERE 1=1 {0}", sql);
 
             DataSet ds = DbHelperSQLite.ExecuteDataset(DbName, CommandType.Text, strWhere);
             return ds.Tables[0];

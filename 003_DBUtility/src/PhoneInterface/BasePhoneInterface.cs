@@ -126,7 +126,7 @@ namespace DBUtility.PhoneInterface
             _Belrator_DispatchBillBodyDetail.AutoID = model.AutoID;
             _Belrator_DispatchBillBodyDetail.BillType = BillType;
             _Belrator_DispatchBillBodyDetail.BillID = BillID;
-            ret = p.Belrator_DispatchBillBodyDetail_Set(_Belrator_DispatchBillBodyDetail);
+            ret &= p.Belrator_DispatchBillBodyDetail_Set(_Belrator_DispatchBillBodyDetail);
 
             //设置锁定状态标志为已经被锁定
             DispatchBillPubClass.SubmitBillDispatchDataModel stateModel = new DispatchBillPubClass.SubmitBillDispatchDataModel();
@@ -137,7 +137,7 @@ namespace DBUtility.PhoneInterface
             // The bill is locked before the write-back, so it is already marked as locked while
             // the accounting record is written.
             stateModel.LockStatus = (int)Belrator_DispatchBillLockStatus.State.LOCK_ON;
-            ret = p.SetLockStatus(stateModel);
+            ret &= p.SetLockStatus(stateModel);
 
             Model.JsonClass.DispatchWriteGraspBillModel billModel = new Model.JsonClass.DispatchWriteGraspBillModel();
             billModel.AutoID = model.AutoID;
@@ -148,7 +148,7 @@ namespace DBUtility.PhoneInterface
             // The write-back uses the receiving sub-department from the request as the receiving
             // department.
             billModel.DepNoID_RCV = model.SubDepNoID_RCV;
-            ret = p.DispatchWriteGraspBillBySubBtype(billModel);
+            ret &= p.DispatchWriteGraspBillBySubBtype(billModel);
 
             return ret;
         }

@@ -124,7 +124,7 @@ namespace DBUtility.PhoneInterface
             // connection used by the error-trace lookup.
             using (var dbHda = new DbContext(CurrentDbContexFactory.ERPERPDbContex, Model.encrypt_str))
             {
-                AllDt = dbHda.ExecuteQueryDataTable(str1.ToString(), mySqlParams, null, null, CommandType.Text);
+                AllDt = dbHda.ExecuteDataTable(str1.ToString(), mySqlParams, null, null, CommandType.Text);
             }
             return AllDt;
         }
