@@ -6,6 +6,7 @@ using System.Data;
 using DBUtility;
 using System.Data.SQLite;
 using ClassLibraryMD;
+using Dapper;
 
 namespace DBUtility.PhoneInterface
 {
@@ -274,7 +275,7 @@ namespace DBUtility.PhoneInterface
             int userCountMax = GetZhuceMaxCount(DbName, VirtualName);
             // int.Parse throws on a non-numeric currentNumberOfUsers. This method has no catch, so
             // the exception reaches the caller.
-            if (int.Parse(currentNumberOfUsers) > userCountMax)
+            if (userCountMax > int.Parse(currentNumberOfUsers))
             {
                 if (this.GetExaminationDatum(DbName, DeviceID, VirtualName))
                 {
@@ -320,7 +321,7 @@ namespace DBUtility.PhoneInterface
             }
             else
             {
-                // Fewer current users than the maximum returns the user-limit message.
+                // More current users than the maximum returns the user-limit message.
                 num = "用户数量已达最大,谢谢使用"; return num;
             }
             return num;
