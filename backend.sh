@@ -1,6 +1,9 @@
 #!/bin/bash
-# Starts the back end on 127.0.0.1: nginx in front of mono-fastcgi-server4 serving the web application
-# in 005_EVTAVIAControllers. Ports come from 005_EVTAVIAControllers/Web.config (appSettings HttpPort, FastCgiPort).
+# Starts the back end on 127.0.0.1: the SQL Server stand-in (stubs/SqlServer, its port in its App.config),
+# which creates the account-set and client catalogs from the schema scripts when they don't exist yet,
+# and nginx in front of mono-fastcgi-server4 serving the web application in 005_EVTAVIAControllers.
+# Ports and catalog names come from 005_EVTAVIAControllers/Web.config (HttpPort, FastCgiPort, RuntimeDbName,
+# the PdaClient connection string).
 #   ./backend.sh start   build if needed, start everything, print the URL, stop it all again on Ctrl-C
 #   ./backend.sh stop    stop what an earlier start left running
 set -u
@@ -25,11 +28,23 @@ stop() {
 start() {
     HTTP_PORT="$(setting "$APP/Web.config" HttpPort)"
     FCGI_PORT="$(setting "$APP/Web.config" FastCgiPort)"
+    ACCOUNT_DB="$(setting "$APP/Web.config" RuntimeDbName)"
+    CLIENT_DB="$(sed -n 's/.*name="PdaClient".*Initial Catalog=\([^;]*\);.*/\1/p' "$APP/Web.config")"
     mkdir -p "$RUN/nginx"
     stop >/dev/null
     if [ ! -f "$APP/bin/EVTAVIA.dll" ]; then
         dotnet build "$ROOT/Backend.sln" -nologo -v q || exit 1
     fi
+
+    mono "$ROOT/stubs/SqlServer/bin/SqlServerStandIn.exe" --data "$RUN/sqldata" \
+        --load "$ACCOUNT_DB=$ROOT/003_DBUtility/Schema/AccountSet.sql" \
+        --load "$CLIENT_DB=$ROOT/003_DBUtility/Schema/PdaClient.sql" >"$RUN/sqlserver.log" 2>&1 &
+    echo $! >"$RUN/sqlserver.pid"
+    for _ in $(seq 1 50); do
+        grep -q '^listening' "$RUN/sqlserver.log" && break
+        kill -0 "$(cat "$RUN/sqlserver.pid")" 2>/dev/null || { cat "$RUN/sqlserver.log"; stop; exit 1; }
+        sleep 0.2
+    done
 
     fastcgi-mono-server4 /applications=/:"$APP" /socket=tcp:127.0.0.1:"$FCGI_PORT" \
         /printlog=false >"$RUN/fastcgi.log" 2>&1 &

@@ -37,7 +37,7 @@ namespace ClassLibraryMD
         }
 
         /// <summary>
-        /// DES 解密（Base64 密文，密钥取前 8 个字符），密文为空时返回空字符串
+        /// 解密配置密文。产品的密文算法不在本仓库中：密文为空时返回空字符串，否则明确报错
         /// </summary>
         public static string decrypt(string text, string key)
         {
@@ -45,13 +45,7 @@ namespace ClassLibraryMD
             {
                 return string.Empty;
             }
-            byte[] k = Encoding.UTF8.GetBytes((key ?? string.Empty).PadRight(8).Substring(0, 8));
-            using (DESCryptoServiceProvider des = new DESCryptoServiceProvider { Key = k, IV = k })
-            using (ICryptoTransform t = des.CreateDecryptor())
-            {
-                byte[] data = Convert.FromBase64String(text);
-                return Encoding.UTF8.GetString(t.TransformFinalBlock(data, 0, data.Length));
-            }
+            throw new NotSupportedException("The product's settings cipher is not shipped with this repository.");
         }
     }
 

@@ -9,12 +9,14 @@ using System.Threading;
 
 namespace SqlServerStandIn
 {
-    /// <summary>Settings from App.config, overridden by --address, --port and --data.</summary>
+    /// <summary>Settings from App.config, overridden by --address, --port and --data; --load CATALOG=SCRIPT
+    /// (repeatable) creates a catalog that does not exist yet from a T-SQL script.</summary>
     public sealed class Settings
     {
         public string Address = "127.0.0.1";
         public int Port = 14330;
         public string DataFolder = "../../../.run/sqldata";
+        public readonly System.Collections.Generic.List<string> Loads = new System.Collections.Generic.List<string>();
 
         public static Settings Load(string[] args)
         {
@@ -30,6 +32,7 @@ namespace SqlServerStandIn
                     case "--address": s.Address = args[i + 1]; break;
                     case "--port": s.Port = int.Parse(args[i + 1]); break;
                     case "--data": s.DataFolder = args[i + 1]; break;
+                    case "--load": s.Loads.Add(args[i + 1]); break;
                     default: throw new ArgumentException("unknown option " + args[i]);
                 }
             }
@@ -53,10 +56,25 @@ namespace SqlServerStandIn
             catch (Exception e)
             {
                 Console.Error.WriteLine(e.Message);
-                Console.Error.WriteLine("usage: mono SqlServerStandIn.exe [--address A] [--port P] [--data FOLDER]");
+                Console.Error.WriteLine("usage: mono SqlServerStandIn.exe [--address A] [--port P] [--data FOLDER] [--load CATALOG=SCRIPT]...");
                 return 2;
             }
             Directory.CreateDirectory(settings.DataFolder);
+            foreach (string load in settings.Loads)
+            {
+                string catalog = load.Substring(0, load.IndexOf('='));
+                if (File.Exists(Path.Combine(settings.DataFolder, catalog + ".db"))) continue;
+                var reply = new TdsReply();
+                using (var runner = new SqlRunner(settings.DataFolder, catalog, 0))
+                    runner.Run(File.ReadAllText(load.Substring(catalog.Length + 1)), new System.Collections.Generic.Dictionary<string, object>(), reply, 0xFD);
+                if (reply.HasError)
+                {
+                    File.Delete(Path.Combine(settings.DataFolder, catalog + ".db"));
+                    Console.Error.WriteLine("could not load " + load);
+                    return 1;
+                }
+                Console.WriteLine("created " + catalog);
+            }
             var listener = new TcpListener(IPAddress.Parse(settings.Address), settings.Port);
             listener.Start();
             Console.WriteLine("listening on " + settings.Address + ":" + settings.Port);
