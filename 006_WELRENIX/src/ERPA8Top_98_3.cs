@@ -24,12 +24,12 @@ namespace WELRENIX
         /// </summary>
         public Boolean Initial_SQLTableInstallData(string SqlStr,Initial_SQLTableInstallData InstallData)
         {
-            // A null InstallData is replaced with the settings from the parameterless overload, so
+            // A null InstallData is replaced with the default settings, so
             // callers may pass null. The table-name check at the end reads
             // InstallData.Data_PeojectName, so it needs a non-null value from here on.
             if (InstallData==null)
             {
-                InstallData = this.Initial_SQLTableInstallData();
+                InstallData = new Initial_SQLTableInstallData();
             }
             // The array holds 166 slots but only slots 1 to 165 are filled, each written as "n+1".
             // Slot 0 is never assigned and stays null when the array is handed to fun_UnionScript.

@@ -25,7 +25,7 @@ namespace WELRENIX
             // All script paths follow the pattern
             // StartupPath\InstallData\<PlasticDllName>\<DbOrTrance><name>.sql.
             string[] paths = { Application.StartupPath, "InstallData", InstallData.PlasticDllName, "HHIIOrTop_12_8" + InstallData.DbOrTrance + ".sql" };
-            string SQL_InstallData = InstallData.DbOrTrance + "HHIIOrTop_12_7.sql";
+            string SQL_InstallData = Path.Combine(Application.StartupPath, "InstallData", InstallData.PlasticDllName, InstallData.DbOrTrance + "HHIIOrTop_12_7.sql");
             string[] path = { Application.StartupPath, "InstallData", InstallData.PlasticDllName, InstallData.DbOrTrance + "PUB_TABLE.sql" };
             string SQL_PubTable = Path.Combine(path);
             string[] paths1 = { Application.StartupPath, "InstallData", InstallData.PlasticDllName, InstallData.DbOrTrance + "OrTrace_A9_MIDDLE.sql" };

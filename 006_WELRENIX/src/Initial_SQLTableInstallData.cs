@@ -9,7 +9,7 @@ namespace WELRENIX
     /// This class holds the default settings records written into a new company account set. Every
     /// value is kept as a string, and flags are stored as "True"/"False" text. It has only getters.
     /// </summary>
-    public class Initial_SQLTableInstallData
+    public partial class Initial_SQLTableInstallData
     {
 
         //公共静态变量定义

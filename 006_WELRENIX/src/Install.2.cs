@@ -116,7 +116,7 @@ namespace WELRENIX
                 if (_NowExeVersion <= 79)
                 {
                     var hv79 = new HistoricalVersion79();
-                    var _rMD = hv79.Upgrade79(EditionName);
+                    var _rMD = hv79.TableStructure() && hv79.TableData(EditionName) && hv79.TableChuOldData(EditionName);
                 }
                 //20221104升级版本结束
 
@@ -124,7 +124,7 @@ namespace WELRENIX
                 if (_NowExeVersion <= 80)
                 { 
                     var hv80 = new HistoricalVersion80();
-                    var _rMD = hv80.Upgrade80(EditionName);
+                    var _rMD = hv80.TableStructure();
                 }
                 //20221107升级版本结束
 
@@ -239,7 +239,6 @@ namespace WELRENIX
         {
             var servername = "";
             var EditionCode = "fromresource";
-            var VersionValidation = false;
             var VersionCode = "";
 
             if (EditionName.ToUpper() == "SD")

@@ -1,6 +1,7 @@
 using System;
 using System.Text;
 using System.Data.SqlClient;
+using DBUtility;
 
 namespace WELRENIX
 {
@@ -31,7 +32,7 @@ namespace WELRENIX
 													    USCC,CREDIT,BLACKLIST,INDEM,EID,INDUSTRY,EXTRA,DFLAG,OPUSERID,OPLASTDATETIME)
 										    VALUES('Core','核心','核心','0','无','0','0','0','0','0','0','3400273','0','0','0',
 									     '0','核心','核心','0','0','0','核心','核心','http://203.0.113.10:8700/','10000000051262009Q','0',
-									     '1,501-wlthack','','0表示无数据','0','0','0','0','100001','2009-01-01 00:00:00')");
+									     '1,501-wlthack','','0表示无数据','0','0','0','100001','2009-01-01 00:00:00')");
             // The row links user '10000' to group '0' within organisation 'Core', so it depends on
             // the Users and Organization rows inserted above it in this batch.
             StringBuilder UserGroupMap = HelpDAL.AppendScriptStrBuilder(ScriptStrBuilder, @"--用户组映射
@@ -155,8 +156,7 @@ namespace WELRENIX
             // VectorSlotList and VectorPortList are comma lists, such as '11,1,13' and 'AM1,1,25'.
             StringBuilder Sdh = HelpDAL.AppendScriptStrBuilder(ScriptStrBuilder, @"--	SDH通道表
 					INSERT INTO [Sdh](SdhID,SdhName,FootStep,Level,AMID,FiberSys,Direction,SrcBoxID,SrcSlotID,SrcPortID,DestBoxID,DestSlotID,DestPortID,
-					VectorBoxList,VectorSlotList,VectorPortList,BaseSdhID,BusinessType,BusinessNum,CIR,CBS,EIR,EBS,RequestBW,BusSource,Templated,
-					TemplateName,RequestState,RespondState,CInID,CInType,OpUserID,OpLastDataTime) 
+					VectorBoxList,VectorSlotList,VectorPortList,BaseSdhID,BusinessType,BusinessNum,CIR,CBS,EIR,EBS,RequestBW,OpUserID,OpLastDataTime) 
 						
 						VALUES
 		  ('a6600-1-1-am1-w',
@@ -328,7 +328,7 @@ namespace WELRENIX
 				'Core','0','10000','100001','2009-01-01 00:00:00'),
 				(		'099','S05','Core','网络','<br/><br/>网络拓扑，业务运行情况，以及人机交互图形视图',
 				'ProTopology','004','ProTopology/ProTopology.aspx','0030','','1','InterspedentVUWizard','1','2009-09-07 17:35:59','30','0','0',
-				 '','','0','Core','0','100001','2012-12-12 16:23:57')
+				 '','','0','Core','0','10000','100001','2012-12-12 16:23:57')
 ");
 
             StringBuilder SystemMenus = HelpDAL.AppendScriptStrBuilder(ScriptStrBuilder, @"--系统菜单表
@@ -347,55 +347,21 @@ namespace WELRENIX
             // Trim lets an edition name with leading or trailing spaces still match. Equals on
             // strings is case-sensitive, and a null EditionName throws here before anything is
             // executed.
-            if (EditionName.Trim().Equals(Edition.LightTour))//观光版的特殊处理
+            if (EditionName.Trim().Equals(WELRENIX.Edition.LightTour))//观光版的特殊处理
             {
                 string WizType = "1";
                 // Only VersionOld equal to Edition.Advanced changes the wizard type to "2". Every
                 // other value keeps "1".
-                if (VersionOld.Equals(Edition.Advanced))//观光版的高级版
+                if (VersionOld.Equals(WELRENIX.Edition.Advanced))//观光版的高级版
                 {
                     WizType = "2";
                 }
-                // In the sightseeing branch the same Users, Organization, UserGroupMap and
-                // Resource statements are appended a second time, after the default ones. Inside
-                // the batch they run after everything above.
-                StringBuilder tourUsers = HelpDAL.AppendScriptStrBuilder(ScriptStrBuilder, @"		INSERT INTO [Users](Id,LoginName,Password,Name,ETSource,Position,Dept,ExtRight,
-									    DelFlag,DataSource,OpUserId,OpLastDateTime)
-									    VALUES('10000','Supervisor','<ADMIN_PASSWORD>','系统管理员',0,0,0,-1024
-									    ,0,0,0,'2009-01-01 00:00:00')");
-                StringBuilder tourOrganization = HelpDAL.AppendScriptStrBuilder(ScriptStrBuilder, @"		--机构表
-										    INSERT INTO [Organization](Code,Name,SubName,ETSource,Address,READTYPE,HLEVEL,GROUPFLAG,
-										    DBSID,RGROUP,HGROUP,COMPUTERID,DATAPUBLISHAPPLY,EDITPAREA,SMARTSOUL,PROMAPPLY,
-													    CAPITALLEVEL,READPAERA,TUTOR,VPN,DATATRANSMODE,USCCSOURCE,HALL,DOWNURI,
-													    USCC,CREDIT,BLACKLIST,INDEM,EID,INDUSTRY,EXTRA,DFLAG,OPUSERID,OPLASTDATETIME)
-										    VALUES('Core','核心','核心','0','无','0','0','0','0','0','0','3400273','0','0','0',
-									     '0','核心','核心','0','0','0','核心','核心','http://203.0.113.10:8700/','10000000051262009Q','0',
-									     '1,501-wlthack','','0表示无数据','0','0','0','0','100001','2009-01-01 00:00:00')");
                 // WizType is spliced straight into the SQL text. The code above only ever sets it
                 // to "1" or "2". With "2" the statement becomes UPDATE [Resource] SET ViewType='2'
                 // WHERE ResId='099'. It targets the same ResId '099' that the Resource inserts
                 // create.
                 StringBuilder tourWizard = HelpDAL.AppendScriptStrBuilder(ScriptStrBuilder, @"--观光版向导类型
 				UPDATE [Resource] SET ViewType='" + WizType + @"' WHERE ResId='099'");
-                // This uses the same user, group and organisation values as the default
-                // UserGroupMap row.
-                StringBuilder tourUserGroupMap = HelpDAL.AppendScriptStrBuilder(ScriptStrBuilder, @"--用户组映射
-												    INSERT INTO [UserGroupMap](UserId,GroupId,OrgCode,Flag,OrgDeptLinkGuid,IsMain,OpUserId,
-												    OpLastDateTime)
-												    VALUES('10000','0','Core',1,NULL,'','10000','2009-01-01 00:00:00')");
-                // This holds the same two Resource rows as the default insert, including ResId
-                // '099'.
-                StringBuilder tourResource = HelpDAL.AppendScriptStrBuilder(ScriptStrBuilder, @"--
-				INSERT INTO [Resource](ResId, ResType, OrgId, ResName, Summary, AddinId, NId, RootUrl, BusUrl, BusParam, BusPageAction, 
-				Wizard, Template, CreateTime, Sn, PId, ViewType, ImageMiddle, ImageBig, OpGrade, BelongOrgId, VisitControl, 
-				BelongUserId, OpUserId, OpLastDateTime)
-				VALUES(	'005','S14','Core','诊断API','SNMP+Ping诊断', 'Common', '001','Common/CommonDiagnosis.aspx',
-				'0001','isModal=false&pageAction=cal&busType=SDH','1','0','0','2011-09-27 00:00:00','120','0','2','0','0','0',
-				'Core','0','10000','100001','2009-01-01 00:00:00'),
-				(		'099','S05','Core','网络','<br/><br/>网络拓扑，业务运行情况，以及人机交互图形视图',
-				'ProTopology','004','ProTopology/ProTopology.aspx','0030','','1','InterspedentVUWizard','1','2009-09-07 17:35:59','30','0','0',
-				 '','','0','Core','0','100001','2012-12-12 16:23:57')
-");
             }
             // The whole accumulated script is sent as one text in a single call. Statements
             // therefore run in append order, and a row is visible to later statements in the same
