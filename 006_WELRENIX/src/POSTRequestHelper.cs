@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
-using System.Web;
 using System.Xml;
 
 namespace WELRENIX
@@ -22,7 +21,7 @@ namespace WELRENIX
         public static XmlDocument POSTXml(string url, string encoding, Hashtable form)
         {
             var enc = Encoding.GetEncoding(encoding);
-            var body = string.Join("&", form.Keys.Cast<object>().Select(k => HttpUtility.UrlEncode(k.ToString(), enc) + "=" + HttpUtility.UrlEncode(System.Convert.ToString(form[k]), enc)));
+            var body = string.Join("&", form.Keys.Cast<object>().Select(k => System.Uri.EscapeDataString(k.ToString()) + "=" + System.Uri.EscapeDataString(System.Convert.ToString(form[k]))));
             var data = enc.GetBytes(body);
             var request = (HttpWebRequest)WebRequest.Create(url);
             request.Method = "POST";
