@@ -37,15 +37,11 @@ namespace ClassLibraryMD
         }
 
         /// <summary>
-        /// 解密配置密文。产品的密文算法不在本仓库中：密文为空时返回空字符串，否则明确报错
+        /// 解密配置密文。产品的密文算法不在本仓库中，不解出任何内容：返回空字符串（注册地址为空，注册一律不通过）
         /// </summary>
         public static string decrypt(string text, string key)
         {
-            if (string.IsNullOrEmpty(text))
-            {
-                return string.Empty;
-            }
-            throw new NotSupportedException("The product's settings cipher is not shipped with this repository.");
+            return string.Empty;
         }
     }
 
