@@ -74,6 +74,26 @@ namespace DBUtility
         }
 
         /// <summary>
+        /// 打开网站数据库（连接字符串取配置 connectionStrings 中与 dbType 同名的项）
+        /// </summary>
+        /// <param name="dbType">数据库类别</param>
+        /// <param name="context">调用方（控制器上下文），可为空</param>
+        public static DbContext OpenConnection(As.DBType dbType, object context)
+        {
+            return new DbContext(CommonData.GetConnectionString(dbType.ToString()), typeof(SqlClientFactory));
+        }
+
+        /// <summary>
+        /// 打开网站数据库（连接字符串取配置 connectionStrings 中与 db 同名的项）
+        /// </summary>
+        /// <param name="db">数据库</param>
+        /// <param name="owner">调用方（控制器）</param>
+        public DbContext(DBEnum db, object owner)
+            : this(CommonData.GetConnectionString(db.ToString()), typeof(SqlClientFactory))
+        {
+        }
+
+        /// <summary>
         /// 创建指定类别数据库的连接（未打开，Dapper 使用时自动打开）
         /// </summary>
         /// <param name="database">数据库类别</param>

@@ -5,9 +5,6 @@ using DBUtility.Common;
 using System.Data;
 using Model;
 using DBUtility;
-using OMS.Biz;
-using OMS;
-using NPOI.SS.Formula.Functions;
 
 namespace EVTAVIA.Controllers
 {
@@ -46,13 +43,6 @@ namespace EVTAVIA.Controllers
                 // ToTable(true, ...) keeps one row per distinct "nottime" value, so its row count
                 // is the number of distinct values on this page.
                 DataTable newdt = dv.ToTable(true, types);//获取不重复的分区子项
-                 foreach (DataRow row in dt.Rows)
-                {
-                    // Every row gets the same count, e.g. values 8:00, 8:00, 9:30 give "2" on all
-                    // three rows.
-                    int x = newdt.Rows.Count;
-                    row["nottime"] = x.ToString();
-                }
                 string result = DataToJson.Obj2FJson(dt, records);
 
                 return Content(result);

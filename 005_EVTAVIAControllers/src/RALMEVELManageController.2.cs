@@ -5,20 +5,11 @@ using System.Linq;
 using System.Text;
 using DBUtility;
 using Newtonsoft.Json;
-using System.Web.Http;
 using System.Net.Http;
-using DBUtility.Attributes;
-using WxPayAPI;
 using Model;
 using BLL;
 using System.Security.Cryptography;
 using System.Data.SqlClient;
-using EVTAVIA.Controllers.RALMEVEL.OrderTool;
-using ClassLibraryMD.MD.MDServcie.Model.ParamModel;
-using ClassLibraryMD.MD.MDServcie.Server;
-using ClassLibraryMD.MD.Model.ParamModel.SubmitTakeModel;
-using ClassLibraryMD.MD.Server;
-using ClassLibraryMD.MD.ServerModel.ResultModel.MDParamModel;
 
 namespace EVTAVIA.Controllers
 {
@@ -30,7 +21,7 @@ namespace EVTAVIA.Controllers
         /// </summary>
         /// <param name="CfgValue"></param>
         /// <returns></returns>
-        public string UpdatePercentageAmountData(string CfgValue)
+        public string UpdatePercentageAmountData(string CfgValue, string PercentageBillID)
         {
             WebResResult webResResult = new WebResResult();
             webResResult.Success("");
@@ -39,7 +30,7 @@ namespace EVTAVIA.Controllers
                 using (DbContext dbHelper = DbContext.OpenConnection(As.DBType.IxroRix, ControllerContext))
                 {
                     string sql = "Update T_PercentageBill set RemainingTaxAmount=@RemainingTaxAmount where PercentageBillID=@PercentageBillID";
-                    if (dbHelper.Execute(sql, new { RemainingTaxAmount = CfgValue }) > 0)
+                    if (dbHelper.Execute(sql, new { RemainingTaxAmount = CfgValue, PercentageBillID }) > 0)
                     {
                         webResResult.Success("更新成功！");
                         webResResult.AddObj("更新成功！");
@@ -161,16 +152,13 @@ namespace EVTAVIA.Controllers
                     {
                         IDbTransaction transaction = dbHelper.BeginTransaction();
                         int num = dbHelper.ExecuteUseTran(ListParam, transaction);
-                        webResResult.Success("删除成功！");
+                        webResResult.Success(num > 0 ? "删除成功！" : "删除失败！");
                         dbHelper.Commit();
                     }
                     catch (Exception)
                     {
                         webResResult.Success("删除失败！");
-                        if (dbHelper.RollBack())
-                        {
-                            dbHelper.Commit();//事务回滚仍需要提交事务
-                        }
+                        dbHelper.RollBack();
                         throw;
                     }
                 }

@@ -1,7 +1,5 @@
 using System.Web.Mvc;
-using EVTAVIA.BLL;
 using EVTAVIA.DALFactory;
-using EVTAVIA.Model;
 
 namespace EVTAVIA.Controllers
 {

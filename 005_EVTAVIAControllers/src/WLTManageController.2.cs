@@ -4,11 +4,6 @@ namespace EVTAVIA.Controllers
     using System.Web.Mvc;
     using Newtonsoft.Json;
     using Microsoft.VisualBasic;
-    using BaseDataCommon;
-    using Common;
-    using Common.BLL;
-    using Common.Model;
-    using Common.Utility;
     using BLL;
     using Model;
 

@@ -2,6 +2,7 @@ using System.Web;
 using System.Web.Mvc;
 using Model;
 using BLL;
+using DBUtility;
 using System.Data;
 using Newtonsoft.Json;
 using System.Data.SqlClient;

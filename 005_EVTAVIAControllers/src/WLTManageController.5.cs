@@ -7,9 +7,6 @@ using Model;
 using System.Data.SqlClient;
 using BLL.mySale;
 using System.Drawing.Imaging;
-using XYBarCodeHelp;
-using System.Web.Http;
-using WMS.Commons;
 
 namespace EVTAVIA.Controllers
 {

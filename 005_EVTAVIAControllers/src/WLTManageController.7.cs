@@ -5,9 +5,7 @@ using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 using System.Text;
-using Model.DBClassModel;
 using DBUtility;
-using Model.ViewModel;
 
 namespace EVTAVIA.Controllers
 {
@@ -65,12 +63,12 @@ namespace EVTAVIA.Controllers
                 builder.Append(" ,(CASE\n");
                 builder.Append(" 	WHEN PercentageType=@PercentageType THEN  '提成判断指定用户相同提成类型'\n");  //直接从外部传参约定
 
-                builder.Append(" ELSE '-其他类型(不应该出现这个类型，如果出现请反馈技术支持)'  END)  AS SystemDescription,\n");
+                builder.Append(" ELSE '-其他类型(不应该出现这个类型，如果出现请反馈技术支持)'  END)  AS SystemDescription\n FROM PercentageRuleOfUser WHERE 1=1\n");
                 #endregion
                 #region  拼接语句_指定用户对应的部分详细数据
                 if (UserIDList != null && UserIDList.Length > 0)
                 {
-                    builder.Append(" 	 UserID IN(@UserIDList)\n");
+                    builder.Append(" 	 AND UserID IN @UserIDList\n");
                     // The whole array is bound to one parameter name, so turning it into an IN
                     // list is left to SqlDbParameters and ExecuteDataTable.
                     parms.Add("@UserIDList", UserIDList);
@@ -78,17 +76,16 @@ namespace EVTAVIA.Controllers
 
                 if (PositionUserIDList != null && PositionUserIDList.Length > 0)
                 {
-                    // The "and" is added only when the user filter was written first. Otherwise
-                    // the placement-user condition stands alone after the leading whitespace.
+                    // Each condition follows "WHERE 1=1", so both branches start with "and".
                     if (UserIDList != null && UserIDList.Length > 0)
                     {
                         builder.Append(" 	 and");
                     }
                     else
                     {
-                        builder.Append(" 	 ");
+                        builder.Append(" 	 and");
                     }
-                    builder.Append("	PositionUserID IN(@PositionUserIDList)\n");
+                    builder.Append("	PositionUserID IN @PositionUserIDList\n");
                     parms.Add("@PositionUserIDList", PositionUserIDList);
                 }
                 #endregion
@@ -169,7 +166,7 @@ namespace EVTAVIA.Controllers
                         builder.Append(" CashExpenseRate,TransRate,PointBaleRate,NoPointBaleRate,BaleCondition,NoRecommendUP_Type,NoRecommendUP_Rate,NoRecommendUP_MinMoney,CONVERT(bit,0) AS IsDeclusion,\n");
                         builder.Append(" 生成分层幅度限定 AS StepConfine,CircleConfine,BaseCalculateBonus,BaseCalculateBonus_ExpandTypeID,ExpandTypeID,MinBaseMoney,GetMoneyType,FirstFloorGetMoney,BackAccountType,ConfinTransCondition,\n");
                         builder.Append(" GetMoneyType_Link,FirstFloorGetMoney_Link,BackAccountType_Link,CircleConfine_Link,BaseCalculateBonus_Link,ResultBonus_Link,ResultBonus_Rate,MinConfinMoney,MaxConfinMoney \n");
-                        builder.Append(" FROM  PercentageRule WHERE 1=1 and  PercentageType=@value and PercentageRuleID >=GetPercentageRuleListMinID()   \n");      //注意在数据库中添加函数GetPercentageRuleListMinID
+                        builder.Append(" FROM  PercentageRule WHERE 1=1 and  PercentageType=@value and PercentageRuleID >=dbo.GetPercentageRuleListMinID()   \n");      //注意在数据库中添加函数GetPercentageRuleListMinID
                     }
                 }
                 else

@@ -1,12 +1,10 @@
 using BLL;
 using DBUtility;
-using Models;
 using System;
 using System.Data;
 using System.Data.OleDb;
 using System.Web;
 using System.Web.Mvc;
-using ICSharpCode.SharpZipLib.Zip;
 namespace EVTAVIA.Controllers
 {
     public partial class WLTManageController : BaseController
