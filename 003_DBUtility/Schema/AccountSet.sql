@@ -16,7 +16,7 @@ CREATE TABLE BtypeSign (ID int PRIMARY KEY, OrgId varchar(50) NOT NULL, EtypeId 
     Accuracy decimal(18,2) NULL, SignType varchar(10) NULL, nottime varchar(50) NULL);
 CREATE TABLE T_Shop (ID int PRIMARY KEY, ShopName nvarchar(100) NULL, Money decimal(18,2) NOT NULL DEFAULT 0, Deleted int NOT NULL DEFAULT 0);
 CREATE TABLE WLT_JUR_MANAGE (ID int PRIMARY KEY, ParentID int NOT NULL DEFAULT 0, ProjectCode varchar(50) NULL, UserCode varchar(50) NULL, RightName nvarchar(100) NULL);
-CREATE TABLE WLT_Bill (BillNid varchar(50) PRIMARY KEY, BtypeId varchar(50) NULL, BillType varchar(20) NULL, BillDate varchar(19) NULL, Total decimal(18,2) NULL);
+CREATE TABLE WLT_Bill (BillNid varchar(50) NOT NULL, BtypeId varchar(50) NULL, BillType varchar(20) NULL, BillDate varchar(19) NULL, Total decimal(18,2) NULL);
 CREATE TABLE PromoEtype (BillNid varchar(50) NOT NULL, EtypeId varchar(50) NOT NULL, EtypeName nvarchar(100) NULL, OrganCode varchar(50) NULL,
     BtypeId varchar(50) NULL, BillType varchar(20) NULL);
 CREATE TABLE OldDbGuid (OldID varchar(50) PRIMARY KEY, NewGuid varchar(50) NOT NULL);
@@ -32,11 +32,8 @@ CREATE TABLE PercentageRule (PercentageRuleID int PRIMARY KEY, ConfinCondition d
     FirstFloorGetMoney decimal(18,2) NULL, BackAccountType int NULL, ConfinTransCondition decimal(18,2) NULL, GetMoneyType_Link int NULL, FirstFloorGetMoney_Link decimal(18,2) NULL,
     BackAccountType_Link int NULL, CircleConfine_Link decimal(18,2) NULL, BaseCalculateBonus_Link decimal(18,2) NULL, ResultBonus_Link decimal(18,2) NULL,
     ResultBonus_Rate decimal(18,4) NULL, MinConfinMoney decimal(18,2) NULL, MaxConfinMoney decimal(18,2) NULL);
-CREATE FUNCTION dbo.GetPercentageRuleListMinID() RETURNS int
-AS
-BEGIN
-    RETURN (SELECT MIN(PercentageRuleID) FROM PercentageRule)
-END;
+-- WLTManage.GetPercentageRuleList 还调用标量函数 dbo.GetPercentageRuleListMinID()（规则编号下限）；SQL Server 替身不支持 CREATE FUNCTION，暂不在此建立：
+-- CREATE FUNCTION dbo.GetPercentageRuleListMinID() RETURNS int AS BEGIN RETURN (SELECT MIN(PercentageRuleID) FROM PercentageRule) END
 CREATE TABLE T_PercentageBill (PercentageBillID varchar(50) PRIMARY KEY, CompanyCode varchar(50) NOT NULL, PercentageName nvarchar(100) NULL, PercentageType int NOT NULL DEFAULT 0,
     PercentageWay varchar(20) NULL, ETypeID varchar(50) NULL, Comment nvarchar(200) NULL, RemainingTaxAmount decimal(18,2) NULL);
 CREATE TABLE T_PercentageBillDetSalesman (PercentageBillID varchar(50) NOT NULL, DBIndex varchar(50) NOT NULL);
