@@ -4,11 +4,6 @@ namespace EVTAVIA.Controllers
     using System.Web.Mvc;
     using Newtonsoft.Json;
     using Microsoft.VisualBasic;
-    using BaseDataCommon;
-    using Common;
-    using Common.BLL;
-    using Common.Model;
-    using Common.Utility;
     using BLL;
     using Model;
 
@@ -41,7 +36,7 @@ namespace EVTAVIA.Controllers
             // true, so the summary is on unless the request explicitly sends 0.
             atr.SetIsheji(base.Request["isheji"] != "0");
 
-            return this.Json(new RJson { success = true, content = JsonHelper.Object2Json(atr) });
+            return this.Json(new RJson { success = true, content = JsonHelper.Object2Json(atr) }, JsonRequestBehavior.AllowGet);
         }
     }
 }
