@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using Model.JsonClass;
 
 namespace DBUtility.PhoneInterface
@@ -199,6 +200,14 @@ namespace DBUtility.PhoneInterface
                                              ORDER BY DispatchDate, Vchcode",
                     new { DispatchUserID = model.DispatchUserID, BeginDate = DayBegin(model.DispatchDate_Begin), EndDate = DayAfter(model.DispatchDate_End) });
             }
+        }
+
+        /// <summary>
+        /// 打开当前账套数据库（DbName 由业务层按登录人员设置）
+        /// </summary>
+        private DbContext GetPhoneDbContext()
+        {
+            return new DbContext(string.Format(CommonData.DBCon, DbName), typeof(SqlClientFactory));
         }
 
         /// <summary>
