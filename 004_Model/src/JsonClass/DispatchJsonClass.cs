@@ -13,7 +13,7 @@ namespace Model.JsonClass
         /// <summary>
         /// 调度单据
         /// </summary>
-        public List<Model.Web_Query.CheckedDispatchBillModel> CheckData { get; set; }
+        public List<Web_Query.CheckedDispatchBillModel> CheckData { get; set; }
         /// <summary>
         /// 终止调度原因
         /// </summary>

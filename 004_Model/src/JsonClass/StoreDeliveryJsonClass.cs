@@ -126,7 +126,7 @@ namespace Model.JsonClass
         /// <summary>
         /// 附件集合
         /// </summary>
-        public List<Model.Web_Query.AccessoryListModel> AccessoryList { get; set; }
+        public List<Web_Query.AccessoryListModel> AccessoryList { get; set; }
     }
 
     #endregion
