@@ -92,7 +92,7 @@ namespace DBUtility.PhoneInterface
             {
                 // Dapper 把集合参数展开为 IN 列表
                 return DB.ExecuteDataTable(@"SELECT PTypeID, SUM(Qty) AS Qty,
-                                             CASE WHEN SUM(Qty) = 0 THEN 0 ELSE SUM(Qty * CostPrice) / SUM(Qty) END AS CostPrice
+                                             CASE WHEN SUM(Qty) = 0 THEN 0 ELSE SUM(Qty * CostPrice) * 1.0 / SUM(Qty) END AS CostPrice
                                              FROM PTypeStock WHERE PTypeID IN @PTypeIDList
                                              GROUP BY PTypeID ORDER BY PTypeID", new { PTypeIDList = model.PTypeIDList });
             }
