@@ -10,7 +10,7 @@ namespace BLL.Interface
     /// <summary>
     /// 移动端业务接口基类
     /// </summary>
-    public class BaseInterfaceBLL
+    public partial class BaseInterfaceBLL
     {
         /// <summary>
         /// 每页条数
