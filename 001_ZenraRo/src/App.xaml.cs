@@ -35,6 +35,7 @@ namespace ZenraRo
       }
       PublicClass.RunAddress = AppDomain.CurrentDomain.BaseDirectory;
       PublicClass.Path = PublicClass.RunAddress;
+      FirstInstance();
       // Logging starts before the Modbus server and the settings load, so they can write log
       // entries.
       LogHandle.InitLog();

@@ -69,6 +69,19 @@ namespace DBUtility
                 }
             }
         }
+
+        /// <summary>
+        /// 执行带参数的 SQL 语句，返回受影响的行数
+        /// </summary>
+        /// <param name="SQLString">SQL 语句</param>
+        /// <param name="cmdParms">参数</param>
+        public static int ExecuteSql(string SQLString, SqlDbParameters cmdParms)
+        {
+            using (SqlConnection conn = new SqlConnection(connectionString))
+            {
+                return conn.Execute(SQLString, cmdParms);
+            }
+        }
         #endregion
 
         #region 查询

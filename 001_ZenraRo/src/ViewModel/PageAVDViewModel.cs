@@ -32,7 +32,10 @@ namespace ZenraRo.ViewModel
             {
                 return new Core.RelayCommand_Lite((obj) =>
                 {
-                    
+                    if (WltIISManger.IISHandle.AddVirtualDirectory(IISModel))
+                    {
+                        Command.WindowHelper.ShowPageVirtualDirectoryManagement();
+                    }
                 });
             }
         }

@@ -8,13 +8,12 @@ using System.ComponentModel;
 using MahApps.Metro.Controls;
 using MahApps.Metro.Controls.Dialogs;
 
-using WLTAdmin.Bussiness;
-using WLTAdmin.Bussiness.Helpers;
 using ZenraRo.Core;
 using ZenraRo.Core.Helper;
 using WLTAdmin.DAL.Core;
 using WELRENIX;
-using ZenraRo.Views.Windows;
+using ZenraRo.Views.Window;
+using WltIISManger;
 using ZenraRo.Model;
 
 namespace ZenraRo.Views.Panel
@@ -35,13 +34,16 @@ namespace ZenraRo.Views.Panel
         private void Page_Loaded(object sender, RoutedEventArgs e)
         {
             IsIISsupported();
+            DBUtility.DbHelperSQL.connectionString = PublicClass.GetConnectionString(PublicClass.ManageDbs);
+            cbVirtualDirectoryList.ItemsSource = IISHandle.GetVirtualDirectories();
+            LoadAccountSet();
         }
 
         public void IsIISsupported()
         {
-            // Only the string "0" hides the IIS-related controls; any other value, including null,
+            // Only the string "N" hides the IIS-related controls; any other value, including null,
             // shows them. Hidden keeps their layout space, so the remaining buttons do not shift.
-            if (PublicClass.IsIISsupported == "0")
+            if (PublicClass.IsIISsupported == "N")
             {
                 spOptVirtualDirectory.Visibility = System.Windows.Visibility.Hidden;
                 btnAddVirtualDirectory.Visibility = System.Windows.Visibility.Hidden;
@@ -195,5 +197,66 @@ namespace ZenraRo.Views.Panel
                 }
             }
         }
+
+        #region 账套列表
+        /// <summary>
+        /// 按选择的虚拟目录读取账套
+        /// </summary>
+        private void LoadAccountSet()
+        {
+            DataTable dt = new SetIntercalate().GetSetIntercalates(cbVirtualDirectoryList.SelectedItem as string);
+            dg_VirtualDirectoryData.ItemsSource = dt.Rows.Cast<DataRow>().Select(r => new AccountSetModel
+            {
+                ZTCode = r["ZTCode"].ToString(),
+                ZTName = r["ZTName"].ToString(),
+                editionname = r["EditionName"].ToString(),
+                dbname = r["dbname"].ToString(),
+                VirtualName = r["VirtualName"].ToString()
+            }).ToList();
+        }
+
+        private void CbVirtualDirectoryList_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            LoadAccountSet();
+        }
+        #endregion
+
+        #region 工具栏
+        private void BtnAddVirtualDirectory_Click(object sender, RoutedEventArgs e)
+        {
+            Command.WindowHelper.ShowPageAddVirtualDirectory();
+        }
+
+        private void BtnAddAccountSet_Click(object sender, RoutedEventArgs e)
+        {
+            Command.WindowHelper.ShowPageAddAccountSet();
+        }
+
+        /// <summary>
+        /// 修改选中的账套
+        /// </summary>
+        private void BtnEditAccountSet_Click(object sender, RoutedEventArgs e)
+        {
+            AccountSetModel t = dg_VirtualDirectoryData.SelectedItem as AccountSetModel;
+            if (t == null)
+            {
+                MessageBox.Show("请先选择要修改的账套", "提示", MessageBoxButton.OK, MessageBoxImage.Information);
+                return;
+            }
+            NavigationService.Navigate(new PageAddAccountSet(t));
+        }
+
+        /// <summary>
+        /// 升级该行账套
+        /// </summary>
+        private void BtnUpdateAction_Click(object sender, RoutedEventArgs e)
+        {
+            AccountSetModel t = (AccountSetModel)((FrameworkElement)sender).DataContext;
+            PublicClass.SqlDbs = t.dbname;
+            PublicClass.EditionName = t.editionname;
+            DBUtility.DbHelperSQL.connectionString = PublicClass.GetConnectionString(t.dbname);
+            CheckAccountSetVersionAsync(false);
+        }
+        #endregion
     }
 }

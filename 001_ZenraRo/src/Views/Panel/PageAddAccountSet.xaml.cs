@@ -4,11 +4,13 @@ using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using System.Windows.Navigation;
 using ZenraRo.Core.Helper;
-using ZenraRo.Helper;
 using System.Windows.Threading;
 using MahApps.Metro.Controls.Dialogs;
 using System.ComponentModel;
-using WLTIISManger;
+using WltIISManger;
+using ZenraRo.Model;
+using System.Data;
+using System.Linq;
 using Microsoft.Win32;
 using WELRENIX;
 
@@ -27,6 +29,22 @@ namespace ZenraRo.Views.Panel
             // Runs after InitializeComponent because RowDef and SPOptVirtualDirectory exist only
             // once the XAML is loaded.
             IsIISsupported();
+            cbOptVirtualDirectory.ItemsSource = IISHandle.GetVirtualDirectories();
+            cbGraspDBList.ItemsSource = DAL.GetSetIntercalates(string.Empty).Rows.Cast<DataRow>().Select(r => r["dbname"].ToString()).Distinct().ToList();
+            cbWLTVersionList.ItemsSource = WLTAdmin.DAL.Core.DAL.TbEdition.GetData(PublicClass.ReadInstallIni().rowguid_e).DefaultView;
+        }
+
+        /// <summary>
+        /// 修改账套
+        /// </summary>
+        /// <param name="t">要修改的账套</param>
+        public PageAddAccountSet(AccountSetModel t) : this()
+        {
+            SelectedAccountSet = t.ZTCode;
+            txtAccountSetName.Text = t.ZTName;
+            cbGraspDBList.Text = t.dbname;
+            cbOptVirtualDirectory.SelectedItem = t.VirtualName;
+            cbWLTVersionList.SelectedItem = ((DataView)cbWLTVersionList.ItemsSource).Cast<DataRowView>().FirstOrDefault(r => r["EditionName"].ToString() == t.editionname);
         }
 
 
@@ -133,6 +151,21 @@ namespace ZenraRo.Views.Panel
             };
             bgMeet.RunWorkerAsync();
         }
+        /// <summary>
+        /// 保存账套
+        /// </summary>
+        private void BtnSave_Click(object sender, RoutedEventArgs e)
+        {
+            DataRowView edition = cbWLTVersionList.SelectedItem as DataRowView;
+            string dbs = cbGraspDBList.Text.Trim();
+            bool isAdd = string.IsNullOrEmpty(SelectedAccountSet);
+            string EditionName = edition == null ? string.Empty : edition["EditionName"].ToString();
+            PublicClass.SqlDbs = dbs;
+            PublicClass.EditionName = EditionName;
+            DoWork((string)Application.Current.Resources[isAdd ? "Str_Add" : "Str_Edit"], isAdd ? dbs : SelectedAccountSet, txtAccountSetName.Text.Trim(),
+                edition == null ? string.Empty : edition["ver"].ToString(), EditionName, EditionName, dbs, cbOptVirtualDirectory.SelectedItem as string ?? string.Empty);
+        }
+
         private void BtnCancel_Click(object sender, RoutedEventArgs e)
         {
             NavigationService.Navigate(new Uri(ZenraRo.Properties.Resources.PageAccountSetListURL, UriKind.Relative));

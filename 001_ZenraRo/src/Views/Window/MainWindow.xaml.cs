@@ -20,11 +20,12 @@ namespace ZenraRo.Views.Window
             InitializeComponent();
             // These are set after InitializeComponent because they need Frame to exist; other code
             // navigates pages only through these delegates.
-            WindowHelper.ShowPageAddAccountSet = () => Frame.Navigate(new Uri("Page/PageAddAccountSet.xaml", UriKind.Relative));
-            WindowHelper.ShowPageAccountSetManagement = () => Frame.Navigate(new Uri("Page/PageAccountSetManagement.xaml", UriKind.Relative));
-            WindowHelper.ShowPageVirtualDirectoryManagement = () => Frame.Navigate(new Uri("Page/PageVirtualDirectoryManagement.xaml", UriKind.Relative));
-            WindowHelper.ShowPageAddVirtualDirectory = () => Frame.Navigate(new Uri("Page/PageAddVirtualDirectory.xaml", UriKind.Relative));
-            WindowHelper.ShowPageDBConfig = () => Frame.Navigate(new Uri("Page/PageDBConfig.xaml", UriKind.Relative));
+            WindowHelper.ShowPageAddAccountSet = () => Frame.Navigate(new Uri("/Views/Panel/PageAddAccountSet.xaml", UriKind.Relative));
+            WindowHelper.ShowPageAccountSetManagement = () => Frame.Navigate(new Uri("/Views/Panel/PageAccountSetManagement.xaml", UriKind.Relative));
+            WindowHelper.ShowPageVirtualDirectoryManagement = () => Frame.Navigate(new Uri("/Views/Panel/PageVirtualDirectoryManagement.xaml", UriKind.Relative));
+            WindowHelper.ShowPageAddVirtualDirectory = () => Frame.Navigate(new Uri("/Views/Panel/PageAddVirtualDirectory.xaml", UriKind.Relative));
+            WindowHelper.ShowPageDBConfig = () => Frame.Navigate(new Uri("/Views/Panel/PageDBConfig.xaml", UriKind.Relative));
+            WindowHelper.ShowPageAccountSetManagement();
         }
 
         /// <summary>
@@ -114,5 +115,47 @@ namespace ZenraRo.Views.Window
             }));
         }
 
+        /// <summary>
+        /// 退出
+        /// </summary>
+        private void Exit_Click(object sender, RoutedEventArgs e)
+        {
+            myNotifyIcon.Dispose();
+            Environment.Exit(0);
+        }
+
+        #region 主菜单
+        private WindowAbout winAbout;
+
+        /// <summary>
+        /// 数据库配置
+        /// </summary>
+        private void DatabaseConfig_Click(object sender, RoutedEventArgs e)
+        {
+            WindowHelper.ShowPageDBConfig();
+        }
+
+        /// <summary>
+        /// 设置
+        /// </summary>
+        private void BtnSetting_Click(object sender, RoutedEventArgs e)
+        {
+            new WindowSetting { Owner = this }.ShowDialog();
+        }
+
+        /// <summary>
+        /// 关于（关闭时只最小化，所以只建一个）
+        /// </summary>
+        private void About_Click(object sender, RoutedEventArgs e)
+        {
+            if (winAbout == null)
+            {
+                winAbout = new WindowAbout();
+            }
+            winAbout.Show();
+            winAbout.WindowState = WindowState.Normal;
+            winAbout.Activate();
+        }
+        #endregion
     }
 }

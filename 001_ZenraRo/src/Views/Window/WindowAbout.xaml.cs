@@ -32,6 +32,13 @@ namespace ZenraRo.Views.Window
             App.Start();
         }
 
+        //检查更新
+        private void BtnCheckUpdate_Click(object sender, RoutedEventArgs e)
+        {
+            WinUpdate = new WindowUpdate { Owner = this };
+            WinUpdate.ShowDialog();
+        }
+
         //用户协议（评级指引）
         private void BtnUserAgreements_Click(object sender, RoutedEventArgs e)
         {

@@ -5,7 +5,6 @@ using System.Windows.Interop;
 using ZenraRo.Core.Helper;
 using ZenraRo.Core;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;
-using ZenraRo.Core.Helper.Networks;
 using ZenraRo.Core.Helper.AppSettings;
 
 namespace ZenraRo.Views.Window
@@ -22,6 +21,19 @@ namespace ZenraRo.Views.Window
             
             //语言加载
             cbOptLanguages.ItemsSource = LanguageManager.GetLanguages();
+            cbOptLanguages.SelectedItem = PublicClass.Language;
+            txtPort.Text = PublicClass.Port.ToString();
+        }
+
+        /// <summary>
+        /// 保存设置
+        /// </summary>
+        private void BtnSave_Click(object sender, RoutedEventArgs e)
+        {
+            PublicClass.Language = cbOptLanguages.SelectedItem as string ?? string.Empty;
+            int.TryParse(txtPort.Text.Trim(), out PublicClass.Port);
+            PublicClass.SaveSoftParamToFile();
+            Close();
         }
     }
 }
