@@ -1,0 +1,60 @@
+using System;
+using System.IO;
+using WltIISManger;
+using Xunit;
+using ZenraRo.Core.Helper;
+using ZenraRo.Model;
+
+namespace Backend.Tests.ZenraRo
+{
+    /// <summary>
+    /// The desktop tool's non-UI part of its jobs: settings (Z1, Z11), the IIS flag (Z1) and virtual directories (Z9).
+    /// </summary>
+    [Collection("ZenraRo")]
+    public class DesktopToolTests
+    {
+        [Fact]
+        public void SettingsAreSavedAndReadBack()
+        {
+            PublicClass.Path = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
+            Assert.False(PublicClass.LoadLastSoftParamFromFile());
+            PublicClass.SqlServer = "127.0.0.1,14330";
+            PublicClass.ManageDbs = "Manage";
+            PublicClass.Language = "en-US";
+            PublicClass.Port = 1502;
+            PublicClass.WindowMinimizing = true;
+            PublicClass.SaveSoftParamToFile();
+            PublicClass.Language = string.Empty;
+            PublicClass.Port = 0;
+            PublicClass.WindowMinimizing = false;
+
+            Assert.True(PublicClass.LoadLastSoftParamFromFile());
+            Assert.Equal("en-US", PublicClass.Language);
+            Assert.Equal(1502, PublicClass.Port);
+            Assert.True(PublicClass.WindowMinimizing);
+            Assert.StartsWith("Data Source=127.0.0.1,14330;Initial Catalog=Manage;", global::DBUtility.DbHelperSQL.connectionString);
+        }
+
+        [Fact]
+        public void IisFlagAndVirtualDirectoriesComeFromTheIisConfiguration()
+        {
+            string shipped = IISHandle.ConfigPath;
+            try
+            {
+                Assert.Equal("Y", IISHandle.CheckIISWebsite("第一次"));
+                IISHandle.ConfigPath = Path.GetTempFileName();
+                File.Copy(shipped, IISHandle.ConfigPath, true);
+                Assert.True(IISHandle.AddVirtualDirectory(new IISModel { VirtualName = "wlt", PhysicalPath = @"D:\wlt" }));
+                Assert.Equal(new[] { "wlt" }, IISHandle.GetVirtualDirectories());
+
+                IISHandle.ConfigPath = shipped + ".missing";
+                Assert.Equal("N", IISHandle.CheckIISWebsite("第一次"));
+                Assert.Empty(IISHandle.GetVirtualDirectories());
+            }
+            finally
+            {
+                IISHandle.ConfigPath = shipped;
+            }
+        }
+    }
+}
