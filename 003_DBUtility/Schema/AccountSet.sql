@@ -18,11 +18,6 @@ CREATE TABLE SetIntercalate (
     dbname nvarchar(100) NULL,
     VirtualName nvarchar(100) NULL
 );
--- 软件数据源：SetIntercalate.GetSoftDataSource 按名称读取属性
-CREATE TABLE SoftDataSource (
-    Name nvarchar(200) NOT NULL PRIMARY KEY,
-    Property nvarchar(200) NULL
-);
 -- 账套版本号：DAL.TbVerNo 读取，与服务器版本一致时无需升级
 CREATE TABLE TbVerNo (
     VerNo nvarchar(50) NULL

@@ -7,7 +7,7 @@ namespace ZenraRo.Core.Helper
     {
         #region 安装配置
         /// <summary>
-        /// 读取安装配置文件 Install.ini
+        /// 读取程序目录下的安装配置文件 Install.ini
         /// </summary>
         /// <returns>安装程序对象（带安装标识 rowguid_e）</returns>
         public static Install ReadInstallIni()

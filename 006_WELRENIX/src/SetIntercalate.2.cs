@@ -5,10 +5,10 @@ using DBUtility;
 namespace WELRENIX
 {
     /// <summary>
-    /// 账套登记（账套编号、名称、版本类型、版本、显示版本、数据库、虚拟目录）与软件数据源
+    /// 账套登记（账套编号、名称、版本类型、版本、显示版本、数据库、虚拟目录）
     /// 在 DbHelperSQL.connectionString 指定的库上读写
     /// </summary>
-    public class SetIntercalate
+    public partial class SetIntercalate
     {
         #region 新增、修改账套
         /// <summary>
@@ -59,15 +59,6 @@ namespace WELRENIX
             return SqlHelper.ExecuteTable(DbHelperSQL.connectionString, CommandType.Text,
                 "select ZTCode,ZTName,EditionTypeVlues,EditionName,ShowEditionName,dbname,VirtualName from SetIntercalate " +
                 "where @VirtualName='' or VirtualName=@VirtualName order by ZTCode", new SqlDbParameters().Add("@VirtualName", VirtualName ?? string.Empty));
-        }
-
-        /// <summary>
-        /// 读取软件数据源（Name、Property）
-        /// </summary>
-        /// <param name="Where">筛选条件</param>
-        public DataTable GetSoftDataSource(string Where)
-        {
-            return SqlHelper.ExecuteTable(DbHelperSQL.connectionString, CommandType.Text, "select Name,Property from SoftDataSource where " + Where);
         }
         #endregion
     }
