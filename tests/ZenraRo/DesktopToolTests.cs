@@ -18,7 +18,7 @@ namespace Backend.Tests.ZenraRo
         {
             PublicClass.Path = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
             Assert.False(PublicClass.LoadLastSoftParamFromFile());
-            PublicClass.SqlServer = "127.0.0.1,14330";
+            PublicClass.SqlServer = "srv";
             PublicClass.ManageDbs = "Manage";
             PublicClass.Language = "en-US";
             PublicClass.Port = 1502;
@@ -32,7 +32,7 @@ namespace Backend.Tests.ZenraRo
             Assert.Equal("en-US", PublicClass.Language);
             Assert.Equal(1502, PublicClass.Port);
             Assert.True(PublicClass.WindowMinimizing);
-            Assert.StartsWith("Data Source=127.0.0.1,14330;Initial Catalog=Manage;", global::DBUtility.DbHelperSQL.connectionString);
+            Assert.StartsWith("Data Source=srv;Initial Catalog=Manage;", global::DBUtility.DbHelperSQL.connectionString);
         }
 
         [Fact]
