@@ -10,7 +10,7 @@ namespace Backend.Tests.ZenraRo
     /// <summary>
     /// The desktop tool's non-UI part of its jobs: settings (Z1, Z11), the IIS flag (Z1) and virtual directories (Z9).
     /// </summary>
-    [Collection("ZenraRo")]
+    [Collection("AccountSet")]
     public class DesktopToolTests
     {
         [Fact]
