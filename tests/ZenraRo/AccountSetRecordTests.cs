@@ -1,7 +1,10 @@
+using System;
+using System.Configuration;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using Backend.Tests.DBUtility;
+using Stubs.RegistrationServer;
 using WELRENIX;
 using WLTAdmin.DAL.Core;
 using Xunit;
@@ -14,7 +17,8 @@ namespace Backend.Tests.ZenraRo
 {
     /// <summary>
     /// The desktop tool against a fresh catalog of the stand-in: account sets added, edited and listed (Z5, Z8),
-    /// the edition rows the upgrade reads (Z6) and the check before saving an account set (Z8).
+    /// the edition rows the upgrade reads (Z6), the install of the latest version (Z7) and the check before saving an
+    /// account set (Z8).
     /// </summary>
     [Collection("AccountSet")]
     public class AccountSetRecordTests
@@ -75,6 +79,22 @@ namespace Backend.Tests.ZenraRo
             Assert.Equal("Success", new WindowHelper().AddAndEditAccountSet());
             PublicClass.SqlDbs = "no/such";
             Assert.Equal("DateBaseNoExits", new WindowHelper().AddAndEditAccountSet());
+        }
+
+        [Fact]
+        public void InstallStopsAtTheLatestVersionOrTheLicenceCheck()
+        {
+            DbHelperSQL.connectionString = db.Conn(db.DbName);
+            PublicClass.Path = AppDomain.CurrentDomain.BaseDirectory;
+            PublicClass.SqlDbs = db.DbName;
+            PublicClass.EditionName = "SD";
+            PublicClass.SerVer = "80";
+            using (new RegistrationServer(new Uri(ConfigurationManager.AppSettings["wltzcurl1"]).Port))
+            {
+                Assert.Equal("2", new WindowHelper().Start());
+                SqlHelper.ExecuteNonquery(DbHelperSQL.connectionString, "insert into TbVerNo(VerNo) values('80')");
+                Assert.Equal("9", new WindowHelper().Start());
+            }
         }
     }
 }
