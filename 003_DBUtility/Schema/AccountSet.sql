@@ -407,8 +407,6 @@ CREATE TABLE PercentageRule (PercentageRuleID int PRIMARY KEY, ConfinCondition d
     FirstFloorGetMoney decimal(18,2) NULL, BackAccountType int NULL, ConfinTransCondition decimal(18,2) NULL, GetMoneyType_Link int NULL, FirstFloorGetMoney_Link decimal(18,2) NULL,
     BackAccountType_Link int NULL, CircleConfine_Link decimal(18,2) NULL, BaseCalculateBonus_Link decimal(18,2) NULL, ResultBonus_Link decimal(18,2) NULL,
     ResultBonus_Rate decimal(18,4) NULL, MinConfinMoney decimal(18,2) NULL, MaxConfinMoney decimal(18,2) NULL);
--- WLTManage.GetPercentageRuleList 还调用标量函数 dbo.GetPercentageRuleListMinID()（规则编号下限）；SQL Server 替身不支持 CREATE FUNCTION，暂不在此建立：
--- CREATE FUNCTION dbo.GetPercentageRuleListMinID() RETURNS int AS BEGIN RETURN (SELECT MIN(PercentageRuleID) FROM PercentageRule) END
 CREATE TABLE T_PercentageBill (PercentageBillID varchar(50) PRIMARY KEY, CompanyCode varchar(50) NOT NULL, PercentageName nvarchar(100) NULL, PercentageType int NOT NULL DEFAULT 0,
     PercentageWay varchar(20) NULL, ETypeID varchar(50) NULL, Comment nvarchar(200) NULL, RemainingTaxAmount decimal(18,2) NULL);
 CREATE TABLE T_PercentageBillDetSalesman (PercentageBillID varchar(50) NOT NULL, DBIndex varchar(50) NOT NULL);
@@ -436,6 +434,9 @@ BEGIN
               AND (ISNULL(@ETypeID, '') = '' OR ETypeID = @ETypeID)
               AND (ISNULL(@Comment, '') = '' OR Comment = @Comment))
 END;
+GO
+-- WLTManage.GetPercentageRuleList 按类别查询时调用的标量函数（规则编号下限）
+CREATE FUNCTION dbo.GetPercentageRuleListMinID() RETURNS int AS BEGIN RETURN (SELECT MIN(PercentageRuleID) FROM PercentageRule) END
 GO
 -- 移动端接口 AndroidWebSevice（配送助手、费用审批、流程审批、门店配送、商品成本价、经营历程单据）
 -- DispatchState：0 待配送，1 配送中，2 已送达，3 下次配送；审批 State/ApprovalState：0 审批中，1 已通过，2 已驳回；CheckState：0 未验收，1 已验收

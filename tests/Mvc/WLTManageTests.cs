@@ -85,14 +85,16 @@ namespace Backend.Tests.Mvc
         }
 
         [Fact]
-        public void PercentageRulesByName()
+        public void PercentageRulesByTypeOrName()
         {
             int id = new System.Random().Next(1, int.MaxValue - 3);
             string name = MvcSite.NewKey();
-            MvcSite.Run("INSERT INTO PercentageRule(PercentageRuleID, ConfinCondition, PercentageType, RuleName) VALUES(@ID, 3, 7, @Name)", new { ID = id, Name = name + "x" });
+            MvcSite.Run("INSERT INTO PercentageRule(PercentageRuleID, ConfinCondition, PercentageType, RuleName) VALUES(@ID, 3, @ID, @Name)", new { ID = id, Name = name + "x" });
 
             var byName = JObject.Parse(MvcSite.Create<WLTManageController>(MvcSite.AddUser("O1")).GetPercentageRuleList("Name", name));
             Assert.Equal(id, (int)Assert.Single(byName["ResponseData"])["PercentageRuleID"]);
+            var byType = JObject.Parse(MvcSite.Create<WLTManageController>(MvcSite.AddUser("O1")).GetPercentageRuleList("Default", id.ToString()));
+            Assert.Equal(3, (int)Assert.Single(byType["ResponseData"])["ConfinCondition"]);
         }
 
         [Fact]

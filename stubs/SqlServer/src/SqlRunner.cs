@@ -242,6 +242,13 @@ namespace SqlServerStandIn
                     cmd.ExecuteNonQuery();
                 }
             }
+            else if ((m = Regex.Match(s, @"^(?:CREATE|ALTER)\s+FUNCTION\s+(?:""?\w+""?\s*\.\s*)?""?(\w+)""?\s*\(\s*\)\s*RETURNS\s+\w+(?:\s*\([\d\s,]*\))?\s+AS\s+BEGIN\s+RETURN\s*(.*?);?\s*END$", RegexOptions.Singleline | I)).Success)
+            {
+                // Parameterless scalar functions: kept as a one-row view that calls of dbo.name() read.
+                string view = "\"__fn_" + m.Groups[1].Value + "\"";
+                Execute(connection, "DROP VIEW IF EXISTS " + view);
+                Execute(connection, masked.Unmask("CREATE VIEW " + view + " AS SELECT " + TsqlRewriter.Rewrite(m.Groups[2].Value, masked, this) + " AS value"));
+            }
             else if ((m = Regex.Match(s, @"^DROP\s+PROC(?:EDURE)?\s+(IF\s+EXISTS\s+)?(?:""?\w+""?\s*\.\s*)?""?([\w#]+)""?\s*$", I)).Success)
             {
                 using (var cmd = new SQLiteCommand("DELETE FROM __procedures WHERE name = @name", connection))

@@ -242,6 +242,8 @@ namespace SqlServerStandIn
             s = Regex.Replace(s, @"\b(NON)?CLUSTERED\b", "", I);
             s = Regex.Replace(s, @"(?<![\w.""])(""[^""]+""|\w+)\s*\.\s*(?:""?dbo""?)?\s*\.\s*(?=[""\w#])",
                 m => CatalogPrefix(m.Groups[1].Value.Trim('"'), ctx), I);
+            // A parameterless scalar function (always called schema-qualified) reads the view CREATE FUNCTION made.
+            s = Regex.Replace(s, @"(?<![\w""])""?dbo""?\s*\.\s*""?(\w+)""?\s*\(\s*\)", "(SELECT value FROM \"__fn_$1\")", I);
             s = Regex.Replace(s, @"(?<![\w""])""?dbo""?\s*\.\s*", "", I);
             s = Regex.Replace(s, @"(?<![\w""])#(\w+)", "\"#$1\"");
             s = Regex.Replace(s, @"\bsys\s*\.\s*(objects|tables|columns)\b", "sys_$1", I);
