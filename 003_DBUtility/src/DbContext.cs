@@ -48,6 +48,11 @@ namespace DBUtility
 
         #region 构造
         /// <summary>
+        /// 账套中心库类别（new DbContext(DbContext.DBCenter, 账套名) 打开账套数据库）
+        /// </summary>
+        public static readonly CurrentDbContexFactory DBCenter = CurrentDbContexFactory.ERPERPDbContex;
+
+        /// <summary>
         /// 打开默认数据库（移动端客户端库，同 SqlHelper.cnctStrPdaClient）
         /// </summary>
         public DbContext()
@@ -288,6 +293,86 @@ namespace DBUtility
                 LogHelper.Error("DbContext.ExecuteSingle " + name, sql + Environment.NewLine + ex);
                 throw;
             }
+        }
+
+        /// <summary>
+        /// 执行查询，返回第一行第一列（无数据时返回默认值）
+        /// </summary>
+        /// <param name="sql">SQL 语句</param>
+        /// <param name="param">参数对象</param>
+        /// <param name="commandType">命令类型</param>
+        public T ExecuteSingle<T>(string sql, object param, CommandType commandType)
+        {
+            return ExecuteSingle<T>(string.Empty, sql, param, null, null, commandType);
+        }
+
+        /// <summary>
+        /// 执行查询，返回第一个结果集；SQL 中的 :名称 参数按 @名称 执行
+        /// param 为单个值（字符串、数字等）时绑定到 SQL 中的第一个参数
+        /// </summary>
+        public DataTable ExecuteTable(string sql, object param, IDbTransaction transaction, int? commandTimeout, CommandType commandType)
+        {
+            string text = System.Text.RegularExpressions.Regex.Replace(sql, @"(?<![:\w]):(\w+)", "@$1");
+            if (param != null && (param is string || param.GetType().IsPrimitive || param is decimal || param is DateTime))
+            {
+                System.Text.RegularExpressions.Match name = System.Text.RegularExpressions.Regex.Match(text, @"@(\w+)");
+                DynamicParameters single = new DynamicParameters();
+                single.Add(name.Groups[1].Value, param);
+                param = single;
+            }
+            return ExecuteDataTable(text, param, transaction, commandTimeout, commandType);
+        }
+
+        /// <summary>
+        /// 执行查询，返回参数对象绑定后的第一个结果集
+        /// </summary>
+        /// <param name="sql">SQL 语句</param>
+        /// <param name="param">参数对象（匿名对象）</param>
+        public DataTable GetDataTable(string sql, object param)
+        {
+            return ExecuteDataTable(sql, param);
+        }
+
+        /// <summary>
+        /// 执行查询，按顺序返回全部结果集
+        /// </summary>
+        public DataTable[] QueryDataSet(string sql, object param, IDbTransaction transaction, int? commandTimeout, CommandType commandType)
+        {
+            return ExecuteQueryDataSet(sql, param, transaction, commandTimeout, commandType).Tables.Cast<DataTable>().ToArray();
+        }
+
+        /// <summary>
+        /// 分页查询：total 返回总行数，结果为第 page 页（从 1 开始）的行
+        /// </summary>
+        /// <param name="sql">查询语句（可带 ORDER BY，分页时去掉）</param>
+        /// <param name="orderField">排序列</param>
+        /// <param name="columns">返回列</param>
+        /// <param name="page">页码</param>
+        /// <param name="pageSize">每页行数</param>
+        /// <param name="total">总行数</param>
+        /// <param name="desc">是否倒序</param>
+        /// <param name="param">参数对象</param>
+        public IEnumerable<T> Paging<T>(string sql, string orderField, string columns, int page, int pageSize, ref int total, bool desc, object param)
+        {
+            string inner = System.Text.RegularExpressions.Regex.Replace(sql, @"\s+order\s+by\s+[\w\.\s,]+$", string.Empty, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            total = _connection.ExecuteScalar<int>("SELECT COUNT(1) FROM (" + inner + ") pg", param, _transaction);
+            string paged = string.Format("SELECT {0} FROM (SELECT ROW_NUMBER() OVER(ORDER BY {1}{2}) AS RowNo, pg.* FROM ({3}) pg) t WHERE t.RowNo BETWEEN {4} AND {5}",
+                columns, orderField, desc ? " DESC" : string.Empty, inner, (page - 1) * pageSize + 1, page * pageSize);
+            return _connection.Query<T>(paged, param, _transaction);
+        }
+
+        /// <summary>
+        /// 创建输入参数
+        /// </summary>
+        /// <param name="name">参数名</param>
+        /// <param name="dbType">类型</param>
+        /// <param name="size">长度</param>
+        /// <param name="value">值</param>
+        public object CreateInParameter(string name, DbType dbType, int size, object value)
+        {
+            DynamicParameters parameters = new DynamicParameters();
+            parameters.Add(name, value, dbType, ParameterDirection.Input, size);
+            return parameters;
         }
 
         /// <summary>

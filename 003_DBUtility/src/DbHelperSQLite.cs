@@ -145,6 +145,45 @@ namespace DBUtility
                 throw;
             }
         }
+
+        /// <summary>
+        /// 在数据库名称对应的 SQLite 文件上执行查询，返回第一行第一列（出错时不写日志，直接抛出）
+        /// </summary>
+        /// <param name="sql">SQL 语句</param>
+        /// <param name="DBName">数据库名称</param>
+        public static object ExecuteScalarNotLog(string sql, string DBName)
+        {
+            using (SQLiteConnection connection = new SQLiteConnection(CreateDBHelperSQLite().MyConnnectStr(DBName)))
+            using (SQLiteCommand cmd = new SQLiteCommand(sql, connection))
+            {
+                connection.Open();
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        /// <summary>
+        /// 在数据库名称对应的 SQLite 文件上执行 SQL 语句，返回受影响的行数
+        /// </summary>
+        /// <param name="sql">SQL 语句</param>
+        /// <param name="DbName">数据库名称</param>
+        public static int ExecuteNonQueryNotMax(string sql, string DbName)
+        {
+            DbHelperSQLite helper = CreateDBHelperSQLite();
+            return helper.Update(helper.MyConnnectStr(DbName), sql);
+        }
+
+        /// <summary>
+        /// 检查拼入 SQL 的值：含语句分隔符或注释符时返回 null，否则原样返回
+        /// </summary>
+        /// <param name="value">值</param>
+        public static string CheckSQLInjection(string value)
+        {
+            if (value != null && (value.Contains(";") || value.Contains("--") || value.Contains("/*")))
+            {
+                return null;
+            }
+            return value;
+        }
         #endregion
     }
 }

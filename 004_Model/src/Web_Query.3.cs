@@ -3088,6 +3088,94 @@ namespace Model
             /// </summary>
             public int Page { get; set; }
             public int PageSize { get; set; }
+            /// <summary>
+            /// 品牌，逗号分隔
+            /// </summary>
+            public string Brand { get; set; }
+            /// <summary>
+            /// 项目类别，逗号分隔
+            /// </summary>
+            public string Category { get; set; }
+            /// <summary>
+            /// 开始日期
+            /// </summary>
+            public string StartDate { get; set; }
+            /// <summary>
+            /// 结束日期
+            /// </summary>
+            public string EndDate { get; set; }
+            /// <summary>
+            /// 结算开始日期
+            /// </summary>
+            public string SettleStartDate { get; set; }
+            /// <summary>
+            /// 结算结束日期
+            /// </summary>
+            public string SettleEndDate { get; set; }
+            /// <summary>
+            /// 开始时间
+            /// </summary>
+            public string StartTime { get; set; }
+            /// <summary>
+            /// 结束时间
+            /// </summary>
+            public string EndTime { get; set; }
+            /// <summary>
+            /// 检定开始时间
+            /// </summary>
+            public string CheckStartTime { get; set; }
+            /// <summary>
+            /// 检定结束时间
+            /// </summary>
+            public string CheckEndTime { get; set; }
+            /// <summary>
+            /// 关键字
+            /// </summary>
+            public string KeyWord { get; set; }
+            /// <summary>
+            /// 型号
+            /// </summary>
+            public string Model { get; set; }
+            /// <summary>
+            /// 机构，逗号分隔
+            /// </summary>
+            public string OrganizationIds { get; set; }
+            /// <summary>
+            /// 部门，逗号分隔
+            /// </summary>
+            public string DepartID { get; set; }
+            /// <summary>
+            /// 销售区域，逗号分隔
+            /// </summary>
+            public string SalesRegionID { get; set; }
+            /// <summary>
+            /// 商品名称
+            /// </summary>
+            public string ProductName { get; set; }
+            /// <summary>
+            /// 会员账号
+            /// </summary>
+            public string Account { get; set; }
+            /// <summary>
+            /// 采集方式（体育接口名）
+            /// </summary>
+            public string CollectMode { get; set; }
+            /// <summary>
+            /// 体育类别
+            /// </summary>
+            public string SportKind { get; set; }
+            /// <summary>
+            /// 是否带风控（1 是）
+            /// </summary>
+            public int GetRiskValue { get; set; }
+            /// <summary>
+            /// 游戏类别
+            /// </summary>
+            public int GameKind { get; set; }
+            /// <summary>
+            /// 接口编号
+            /// </summary>
+            public int ApiId { get; set; }
         }
         #endregion
         #region 采购发票结算
@@ -4079,6 +4167,26 @@ namespace Model
             /// 附件集合JSON
             /// </summary>
             public string AccessoryUrl { get; set; }
+            /// <summary>
+            /// 图片路径（相对网站根目录）
+            /// </summary>
+            public string ImagePath { get; set; }
+            /// <summary>
+            /// 客户名称
+            /// </summary>
+            public string Name { get; set; }
+            /// <summary>
+            /// 协议编号
+            /// </summary>
+            public string Code { get; set; }
+            /// <summary>
+            /// 陈列类型
+            /// </summary>
+            public string Type { get; set; }
+            /// <summary>
+            /// 陈列名称
+            /// </summary>
+            public string Title { get; set; }
         }
         #endregion
         #region 商品陈列台账查询

@@ -107,6 +107,14 @@ namespace EVTAVIA.Controllers
         {
             get { return Session.SessionID; }
         }
+
+        /// <summary>
+        /// 当前登录账号：公司编号为用户所属机构，账号为登录名
+        /// </summary>
+        protected Model.Account.AccountInfo GetAccountInfo()
+        {
+            return new Model.Account.AccountInfo { CoNo = CurrentUser.OrgCode, Account = CurrentUser.LoginName };
+        }
         #endregion
 
         #region 返回结果
@@ -124,6 +132,14 @@ namespace EVTAVIA.Controllers
         protected ActionResult Fail(string message)
         {
             return Json(new { success = false, message = message }, JsonRequestBehavior.AllowGet);
+        }
+
+        /// <summary>
+        /// 文本以 JSON 字符串返回
+        /// </summary>
+        protected ActionResult PrintAsJson(string message)
+        {
+            return Json(message, JsonRequestBehavior.AllowGet);
         }
         #endregion
     }

@@ -2,7 +2,7 @@ using BaseHash;
 using BLL;
 using DBUtility;
 using DBUtility.WEBEditionName;
-using ICSharpCode.SharpZipLib.Checksums;
+using ICSharpCode.SharpZipLib.Checksum;
 using ICSharpCode.SharpZipLib.Zip;
 using WelsaToAPI.Controllers;
 using WelsaToAPI.Models;
@@ -46,7 +46,7 @@ namespace EVTAVIA.Controllers
             internal void WriteExportFile(Model.Web_Query.ExportImage file)
             {
                 this.Num += 1;
-                this.Stream = File.OpenRead(Path.Combine(this.Owner.GetMapPath(), file.ImagePath));
+                this.Stream = System.IO.File.OpenRead(Path.Combine(this.Owner.GetMapPath(), file.ImagePath));
                 // The checked cast throws OverflowException for files over int.MaxValue bytes
                 // rather than allocating a truncated buffer.
                 byte[] array = new byte[checked((int)this.Stream.Length)];

@@ -33,5 +33,72 @@ namespace EVTAVIA.Controllers
                 return Fail(ex.Message);
             }
         }
+
+        #region 导出
+        /// <summary>
+        /// 网站根目录的物理路径
+        /// </summary>
+        internal string GetMapPath()
+        {
+            return Server.MapPath("~/");
+        }
+
+        /// <summary>
+        /// 去掉文件名中不允许的字符
+        /// </summary>
+        internal string CleanFileName(string name)
+        {
+            return string.Concat((name ?? string.Empty).Split(System.IO.Path.GetInvalidFileNameChars()));
+        }
+        #endregion
+
+        #region 规则与分类计划
+        /// <summary>
+        /// 提成规则
+        /// </summary>
+        internal sealed class RuleData
+        {
+            public int GroupType { get; set; }
+        }
+
+        /// <summary>
+        /// 用户的提成规则
+        /// </summary>
+        internal sealed class RuleOfUserData
+        {
+            public int GroupType { get; set; }
+        }
+
+        /// <summary>
+        /// 商品分类计划的显示行
+        /// </summary>
+        internal sealed class PTypePlanClassData
+        {
+            public string PTypeFirstName { get; set; }
+            public string PTypeSecondName { get; set; }
+            public string PTypeThirdName { get; set; }
+            public string PTypeFirstName_0_2 { get; set; }
+            public string PTypeSecondName_0_2 { get; set; }
+            public string PTypeThirdName_0_2 { get; set; }
+            public string PTypeFirstName_2_5 { get; set; }
+            public string PTypeSecondName_2_5 { get; set; }
+            public string PTypeThirdName_2_5 { get; set; }
+            public string PTypeFirstName_5 { get; set; }
+            public string PTypeSecondName_5 { get; set; }
+            public string PTypeThirdName_5 { get; set; }
+            public string PTypeFirstName_Bian { get; set; }
+            public string PTypeSecondName_Bian { get; set; }
+            public string PTypeThirdName_Bian { get; set; }
+            public string PTypeFirstName_CityRetain { get; set; }
+            public string PTypeSecondName_CityRetain { get; set; }
+            public string PTypeThirdName_CityRetain { get; set; }
+            public string PTypeFirstName_TownRetain { get; set; }
+            public string PTypeSecondName_TownRetain { get; set; }
+            public string PTypeThirdName_TownRetain { get; set; }
+            public string PTypeFirstName_CityPlan { get; set; }
+            public string PTypeSecondName_CityPlan { get; set; }
+            public string PTypeThirdName_CityPlan { get; set; }
+        }
+        #endregion
     }
 }

@@ -11,7 +11,7 @@ using Newtonsoft.Json;
 using LJC.FrameWork.SevenZip;
 
 namespace DBUtility.PhoneInterface {
-    class PhoneInterfaceV21 : BasePhoneInterface2 {
+    class PhoneInterfaceV21 : BasePhoneInterface {
         public PhoneInterfaceV21() : base() { }
 
         public override List<Object> AddBtype(AddNewBtypeRootObject model, string UpdateReason, string Distance, string DataType)

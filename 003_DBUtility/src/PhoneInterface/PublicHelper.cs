@@ -55,5 +55,39 @@ namespace DBUtility
         {
             return db.ExecuteDataTable(sql, param);
         }
+
+        /// <summary>
+        /// 执行查询，返回第一行第一列
+        /// </summary>
+        public static T ExecuteSingle<T>(DbContext db, string name, string sql, object param, IDbTransaction transaction, int? commandTimeout, CommandType commandType)
+        {
+            return db.ExecuteSingle<T>(name, sql, param, transaction, commandTimeout, commandType);
+        }
+
+        /// <summary>
+        /// 执行查询，按顺序返回全部结果集
+        /// </summary>
+        public static DataTable[] ExecuteDataTables(DbContext db, string sql, object param, IDbTransaction transaction, int? commandTimeout, CommandType commandType)
+        {
+            return db.QueryDataSet(sql, param, transaction, commandTimeout, commandType);
+        }
+
+        /// <summary>
+        /// 投注数据库连接模板，{0} 为账套名称（配置 connectionStrings 项 BBINSDB）
+        /// </summary>
+        public static string GetBBINSDB()
+        {
+            return CommonData.GetConnectionString("BBINSDB");
+        }
+
+        /// <summary>
+        /// 体育输赢数据源的配置项（appSettings 键 JYwinloss_接口_项，如 JYwinloss_IMOne_region）
+        /// </summary>
+        /// <param name="api">接口名称</param>
+        /// <param name="key">配置项：region 区域，database 数据库</param>
+        public static string GetJYwinlossSportsData(string api, string key)
+        {
+            return CommonData.GetAppSetting("JYwinloss_" + api + "_" + key);
+        }
     }
 }

@@ -4,7 +4,7 @@ using Dapper;
 using System.Data;
 using System.Linq;
 using CMAPIHelper;
-using Model.Web_Query;
+using static Model.Web_Query;
 using System.Data.Common;
 
 namespace DBUtility.WEBEditionName
@@ -66,10 +66,10 @@ namespace DBUtility.WEBEditionName
 
             orderField = "r.depoid";
             orderDirection = string.Empty;
-            if (!string.IsNullOrEmpty(model.SortField))
+            if (!string.IsNullOrEmpty(model.SortKey))
             {
                 orderDirection = model.SortOrder == "desc" ? " DESC" : " ASC";
-                switch (model.SortField)
+                switch (model.SortKey)
                 {
                     case "depoAlias":
                         orderField = "r.depoAlias";
@@ -152,7 +152,7 @@ namespace DBUtility.WEBEditionName
             sql += string.Format(string.Format(@" SELECT COUNT(1) AS ROWCOUNT FROM #result r WHERE 1 = 1 {0};
                                 SELECT * FROM (SELECT ROW_NUMBER() OVER(ORDER BY {1}) AS RowNo, r.* FROM #result r WHERE 1 = 1 {2}) t
                                 WHERE t.RowNo BETWEEN {3} AND {4};",
-                                brandSelect, orderField + orderDirection, brandSelect, (model.PageIndex - 1) * model.PageSize + 1, model.PageIndex * model.PageSize));
+                                brandSelect, orderField + orderDirection, brandSelect, (model.Page - 1) * model.PageSize + 1, model.Page * model.PageSize));
 
             //第二步：获取数据
             using (DbContext context = Db_Context.Context(DB_Context.ServiceDB, DBName))

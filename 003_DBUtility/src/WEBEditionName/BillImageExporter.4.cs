@@ -2,8 +2,8 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Text;
-using DapperExtensions;
 using Model;
+using static Model.Web_Query;
 using Newtonsoft.Json;
 using CommonCmdModel;
 using BaseHash;
@@ -37,7 +37,7 @@ namespace DBUtility.WEBEditionName
             string XtcSportField = string.Empty;
             string XtcBetDetail = string.Empty;
 
-            using (DbContext db = SqlBaseDapper.Instance(DapperExtensions.DapperExtensions.GetBBINSDB(), DBName))//获取GPS字段
+            using (DbContext db = SqlBaseDapper.Instance(DapperExtensions.GetBBINSDB(), DBName))//获取GPS字段
             {
                 var Array_obj_GPS = new
                 {
@@ -114,15 +114,15 @@ namespace DBUtility.WEBEditionName
                         {
                             case SportKind.Crown:
                                 SportField = StudyGame.sqlIMOneCrown(true,
-                                    DapperExtensions.DapperExtensions.GetJYwinlossSportsData(Sport.IMOne.ToString(), "region"),
-                                    DapperExtensions.DapperExtensions.GetJYwinlossSportsData(Sport.IMOne.ToString(), "database"),
+                                    DapperExtensions.GetJYwinlossSportsData(Sport.IMOne.ToString(), "region"),
+                                    DapperExtensions.GetJYwinlossSportsData(Sport.IMOne.ToString(), "database"),
                                     ValueCondition
                                     );
                                 break;
                             case SportKind.Sports:
                                 SportField = StudyGame.sqlIMOneSports(true,
-                                    DapperExtensions.DapperExtensions.GetJYwinlossSportsData(Sport.IMOne.ToString(), "region"),
-                                    DapperExtensions.DapperExtensions.GetJYwinlossSportsData(Sport.IMOne.ToString(), "database"),
+                                    DapperExtensions.GetJYwinlossSportsData(Sport.IMOne.ToString(), "region"),
+                                    DapperExtensions.GetJYwinlossSportsData(Sport.IMOne.ToString(), "database"),
                                     ValueCondition
                                     );
                                 break;
@@ -198,16 +198,16 @@ namespace DBUtility.WEBEditionName
 
                                 SportField = string.Format(
                                     StudyGame.gsIMCrown,
-                                    DapperExtensions.DapperExtensions.GetJYwinlossSportsData(Sport.IMOne.ToString(), "region"),
-                                    DapperExtensions.DapperExtensions.GetJYwinlossSportsData(Sport.IMOne.ToString(), "database"),
+                                    DapperExtensions.GetJYwinlossSportsData(Sport.IMOne.ToString(), "region"),
+                                    DapperExtensions.GetJYwinlossSportsData(Sport.IMOne.ToString(), "database"),
                                     StudyGame.sbColumn
                                     );
                                 break;
                             case SportKind.Sports:
                                 SportField = string.Format(
                                    StudyGame.gsIMSports,
-                                   DapperExtensions.DapperExtensions.GetJYwinlossSportsData(Sport.IMOne.ToString(), "region"),
-                                    DapperExtensions.DapperExtensions.GetJYwinlossSportsData(Sport.IMOne.ToString(), "database"),
+                                   DapperExtensions.GetJYwinlossSportsData(Sport.IMOne.ToString(), "region"),
+                                    DapperExtensions.GetJYwinlossSportsData(Sport.IMOne.ToString(), "database"),
                                     StudyGame.sbColumn
                                    );
                                 break;
@@ -274,10 +274,10 @@ namespace DBUtility.WEBEditionName
             }
 
 
-            using (var dbset = SqlBaseDapper.Instance(DapperExtensions.DapperExtensions.GetBBINSDB(), DBName))
+            using (var dbset = SqlBaseDapper.Instance(DapperExtensions.GetBBINSDB(), DBName))
             {
                 dynamic dynamic_Object_PagingResult = dbset.Paging<dynamic>(AllbetDetail, "CreateTime",
-                        " * ", model.PageCurrent, model.PageSize, ref total, true, model);
+                        " * ", model.Page, model.PageSize, ref total, true, model);
 
                 foreach (var Item in dynamic_Object_PagingResult)
                 {

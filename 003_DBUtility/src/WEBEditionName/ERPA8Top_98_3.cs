@@ -6,45 +6,8 @@ namespace DBUtility.WEBEditionName
 	using System.Data.SqlClient;
 	using System.Linq;
 	using Model;
-	using Model.BasicInfoMgr;
-	using Model.BasicInfoMgr.BasicInfoMgrViewEntities;
-	using Model.BasicInfoMgr.BasicInfoMgrViewModel;
-	using Model.ChannelMgr.ChannelMgrViewModel;
-	using Model.Data;
-	using Model.EmployeeMgr;
-	using Model.FinanceMgr.FinanceMgrViewModel;
-	using Model.FinanceMgr.VoucherMgrModelView;
-	using Model.InventoryMgr;
-	using Model.InventoryMgr.InventoryMgrViewModel;
-	using Model.SOEMgr;
-	using Model.SOEMgr.SalesMgrViewEntities;
-	using Model.SOEMgr.SalesMgrViewModels;
-	using Model.SOHOApp;
-	using Model.SOHOApp.InventoryMgrViewEntities;
-	using Model.SOHOApp.SalesMgrViewEntities;
-	using Model.SOHOApp.SOEMgrViewEntities;
-	using Model.SOW.ViewModel;
-	using Model.SupplyChainMgr.SupplyChainMgrViewModel;
-	using Model.SysMgr;
-	using Model.SysMgr.SysMgrViewModel;
-	using Model.Web_Asset;
-	using Model.Web_Basic;
-	using Model.Web_Basic.Employee;
-	using Model.Web_Basic.Inventory;
-	using Model.Web_Base;
-	using Model.Web_CRM;
-	using Model.Web_Flow;
-	using Model.Web_Oa;
-	using Model.Web_Purchase;
-	using Model.Web_Query;
-	using Model.Web_Sales;
-	using Model.Web_Salespro;
-	using Model.Web_Service;
-	using Model.Web_Stock;
-	using Model.Ztree;
+	using static Model.Web_Query;
 	using Singletons;
-	using Utility.Common;
-	using Utility.ErrorCode;
 
 	internal partial class ERPA8Top_98_3 : BaseWEBEditionName
 	{
@@ -136,7 +99,7 @@ namespace DBUtility.WEBEditionName
 				sql += string.Format(StringResources.Get(1555071) + PeriodField + StringResources.Get(1566371) + PeriodField + StringResources.Get(1571563) + DetailQuery + StringResources.Get(1573197) + DateWhere + StringResources.Get(1512664) + PeriodField + StringResources.Get(1518119) + PeriodField + StringResources.Get(1574641));
 				sql += string.Format(StringResources.Get(1575451) + PeriodField + StringResources.Get(1577513) + UserInfo + StringResources.Get(1578899) + DetailQuery + StringResources.Get(1517998) + DateWhere + StringResources.Get(1512664) + PeriodField + StringResources.Get(1518119) + PeriodField + StringResources.Get(1579925));
 			}
-			sql += string.Format(string.Format(StringResources.Get(1580453), OuterDepartWhere, OuterDepartWhere, (model.PageIndex - 1) * model.PageSize + 1, model.PageIndex * model.PageSize));
+			sql += string.Format(string.Format(StringResources.Get(1580453), OuterDepartWhere, OuterDepartWhere, (model.Page - 1) * model.PageSize + 1, model.Page * model.PageSize));
 
 			DbContext QueryDb = BaseService.GetDbContext(BaseService.BusinessDB, DBName);
 			try

@@ -67,8 +67,8 @@ namespace DBUtility.WEBEditionName
             }
             if (!string.IsNullOrEmpty(model.OrganizationIds))
             {
-                countWhere = countWhere + GetInSqlWhere(true, "", model.OrganizationIds);
-                detailWhere = detailWhere + GetInSqlWhere(true, "", model.OrganizationIds);
+                countWhere = countWhere + GetInCondition(true, "", model.OrganizationIds);
+                detailWhere = detailWhere + GetInCondition(true, "", model.OrganizationIds);
             }
             if (!string.IsNullOrEmpty(model.Model))
             {
@@ -96,10 +96,10 @@ namespace DBUtility.WEBEditionName
                 sql = sql + string.Format("" + calFiled + "" + sqlWhere + "" + detailLabelWhere + "" + dateWhere + "" + calFiled + "" + calFiled + "");
                 page = page + 1;
             }
-            sql = sql + string.Format(string.Format("", keyWordCountWhere, keyWordCountWhere, (model.PageIndex - 1) * model.PageSize + 1, model.PageIndex * model.PageSize));
+            sql = sql + string.Format(string.Format("", keyWordCountWhere, keyWordCountWhere, (model.Page - 1) * model.PageSize + 1, model.Page * model.PageSize));
             using (DbContext dbContext = new DbExtend().GetWriteContext(DBName))
             {
-                detailDT = dbContext.ExecuteDataset(sql, null, null, null, CommandType.Text);
+                detailDT = dbContext.QueryDataSet(sql, null, null, null, CommandType.Text);
                 if (detailDT.Count() > 1)
                 {
                     total = Convert.ToInt32(detailDT[0].Rows[0][0].ToString());

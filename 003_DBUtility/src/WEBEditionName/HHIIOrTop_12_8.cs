@@ -15,7 +15,7 @@ namespace DBUtility.WEBEditionName
             {
                 return false;
             }
-            return DBUtility.SQLHelper.ExecuteScalarNotLog("SELECT count(1) FROM btype where disable=0 and length(mobile)>1 and mobile='"
+            return DBUtility.DbHelperSQLite.ExecuteScalarNotLog("SELECT count(1) FROM btype where disable=0 and length(mobile)>1 and mobile='"
                           + mobile.Replace("'", "''") +
                           ("'" + (string.IsNullOrEmpty(btypeid)
                                   ? ""
@@ -31,8 +31,8 @@ namespace DBUtility.WEBEditionName
         public static void UpdateBtypeUpdateTag(string DbName, string typeid)
         {
             string sql = ("update btype set UpdateTag=1  where ID='"
-                          + (DBUtility.SQLHelper.CheckSQLInjection(typeid) ?? "").Replace("'", "''") + "'");
-            int num = DBUtility.SQLHelper.ExecuteNonQueryNotMax(sql,DbName);
+                          + (DBUtility.DbHelperSQLite.CheckSQLInjection(typeid) ?? "").Replace("'", "''") + "'");
+            int num = DBUtility.DbHelperSQLite.ExecuteNonQueryNotMax(sql,DbName);
         }
     }
 }
