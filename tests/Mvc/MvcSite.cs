@@ -63,6 +63,7 @@ namespace Backend.Tests.Mvc
             public override string this[string key] { get { return query[key]; } }
             public override NameValueCollection QueryString { get { return query; } }
             public override NameValueCollection Params { get { return query; } }
+            public override NameValueCollection Form { get { return query; } }
         }
 
         private class FakeSession : HttpSessionStateBase

@@ -106,5 +106,14 @@ namespace Backend.Tests.Mvc
             query["OrdSubType"] = "2";
             Assert.Equal("{\"code\":0,\"message\":\"false\"}", MvcSite.Create<WLTManageController>(MvcSite.AddUser("O1"), query).GetDifBillUserField());
         }
+
+        [Fact]
+        public void SaveModifyBtypeRepliesWithTheErrorOfTheMissingLanguageTable()
+        {
+            // The form field names come from the product's language table, which is not in the repository.
+            var reply = (JsonResult)MvcSite.Create<WLTManageController>(MvcSite.AddUser("O1")).SaveModifyBtype();
+            Assert.Contains("EVTAVIA.Common.Language", (string)reply.Data);
+            Assert.Equal("用户未登录", (string)((JsonResult)MvcSite.Create<WLTManageController>(null).SaveModifyBtype()).Data);
+        }
     }
 }
