@@ -72,32 +72,8 @@ namespace EVTAVIA.Controllers
         /// <summary>
         /// 商品分类计划的显示行
         /// </summary>
-        internal sealed class PTypePlanClassData
+        internal sealed class PTypePlanClassData : DBUtility.WEBEditionName.BaseWEBEditionName.PTypePlanData
         {
-            public string PTypeFirstName { get; set; }
-            public string PTypeSecondName { get; set; }
-            public string PTypeThirdName { get; set; }
-            public string PTypeFirstName_0_2 { get; set; }
-            public string PTypeSecondName_0_2 { get; set; }
-            public string PTypeThirdName_0_2 { get; set; }
-            public string PTypeFirstName_2_5 { get; set; }
-            public string PTypeSecondName_2_5 { get; set; }
-            public string PTypeThirdName_2_5 { get; set; }
-            public string PTypeFirstName_5 { get; set; }
-            public string PTypeSecondName_5 { get; set; }
-            public string PTypeThirdName_5 { get; set; }
-            public string PTypeFirstName_Bian { get; set; }
-            public string PTypeSecondName_Bian { get; set; }
-            public string PTypeThirdName_Bian { get; set; }
-            public string PTypeFirstName_CityRetain { get; set; }
-            public string PTypeSecondName_CityRetain { get; set; }
-            public string PTypeThirdName_CityRetain { get; set; }
-            public string PTypeFirstName_TownRetain { get; set; }
-            public string PTypeSecondName_TownRetain { get; set; }
-            public string PTypeThirdName_TownRetain { get; set; }
-            public string PTypeFirstName_CityPlan { get; set; }
-            public string PTypeSecondName_CityPlan { get; set; }
-            public string PTypeThirdName_CityPlan { get; set; }
         }
         #endregion
     }
