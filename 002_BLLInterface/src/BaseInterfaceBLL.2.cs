@@ -15,7 +15,7 @@ namespace BLL.Interface
     {
         #region 配送助手
         /// <summary>
-        /// 获取配送单流程：单据的各步骤
+        /// 获取配送单表身商品明细
         /// </summary>
         /// <param name="model">传入参数实体</param>
         /// <returns></returns>

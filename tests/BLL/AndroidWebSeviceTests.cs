@@ -2,20 +2,20 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using BLL.Interface;
 using Backend.Tests.DBUtility;
 using DBUtility;
+using EVTAVIA;
 using Model;
-using RALMEVEL.HashObject;
 using Model.JsonClass;
+using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace Backend.Tests.BLL
 {
     /// <summary>
-    /// The business classes behind the mobile web service, through the adapter of the phone user, on demo data
-    /// put once into the fixture's account set.
+    /// The web methods of the mobile web service, each called with its request as the BelratorValue JSON string,
+    /// through the adapter of the phone user, on demo data put once into the fixture's account set.
     /// </summary>
     [Collection("AccountSet")]
     public class AndroidWebSeviceTests
@@ -24,6 +24,7 @@ namespace Backend.Tests.BLL
         private readonly AccountSetFixture db;
         private readonly string person;
         private readonly string day = "2024-05-06";
+        private readonly AndroidWebSevice service = new AndroidWebSevice();
 
         public AndroidWebSeviceTests(AccountSetFixture db)
         {
@@ -41,7 +42,7 @@ INSERT INTO Belrator_DispatchBill(BillType, BillID, Vchcode, BillCode, BTypeID, 
  ('FHD', '103', 103, 'FH-103', 'B3', 'C2', 'E2', '2024-05-06 09:00:00', 1, NULL, 1, 5);
 INSERT INTO Belrator_Car(CarID, CarNumber, Volume, Weight) VALUES ('C1', 'A-1', 5, 100), ('C2', 'A-2', 2, 50);
 INSERT INTO Belrator_DispatchTeamUser(TeamID, UserID, UserName) VALUES ('T1', 'E1', 'e1'), ('T1', 'E2', 'e2');
-INSERT INTO Belrator_DispatchBillCourse(BillType, BillID, NowStepName, NowStepDate) VALUES ('FHD', '101', 'STEP_2', '2024-05-06 10:00:00'), ('FHD', '101', 'STEP_1', '2024-05-06 08:00:00');
+INSERT INTO Belrator_DispatchBillBodyDetail(BillType, BillID, PTypeID, Qty) VALUES ('FHD', '101', 'P2', 1), ('FHD', '101', 'P1', 2), ('FHD', '102', 'P3', 5);
 INSERT INTO Belrator_MoneyBill(BillID, BillCode, BillDate, SubmitUserID, Total, State) VALUES ('M1', 'FY-1', '2024-05-06', '" + person + @"', 50, 0), ('M2', 'FY-2', '2024-05-06', 'X', 80, 1);
 INSERT INTO Belrator_MoneyBillApproval(BillID, StepNo, ApprovalUserID, ApprovalState) VALUES ('M2', 1, 'Y', 1), ('M2', 2, '" + person + @"', 1);
 INSERT INTO Belrator_WorkflowBill(BillID, BillCode, BillDate, SubmitUserID, State) VALUES ('W1', 'LC-1', '2024-05-06', '" + person + @"', 0), ('W2', 'LC-2', '2024-05-06', 'X', 2);
@@ -60,26 +61,34 @@ INSERT INTO viw_BelratorBill(单据编号ID, 摘要) VALUES ('V1', 'old');");
         }
 
         /// <summary>
+        /// Calls a web method with the request as its JSON string and parses the reply.
+        /// </summary>
+        private static JObject Call(Func<string, string> method, object request)
+        {
+            return JObject.Parse(method(JsonConvert.SerializeObject(request)));
+        }
+
+        /// <summary>
         /// Checks the result class of a reply and gives its data when it is a table.
         /// </summary>
-        private static DataTable Rows(HashObject reply, string result = "success")
+        private static JArray Rows(JObject reply, string result = "success")
         {
-            Assert.Equal(result, reply["Abonded"]);
-            return reply["DateTime"] as DataTable;
+            Assert.Equal(result, (string)reply["Abonded"]);
+            return reply["DateTime"] as JArray;
         }
 
         [Fact]
         public void StoppedBillCountsAsNotDeliveredInTheEmployeeRate()
         {
             var stop = new SubmitDispatchStop { personid = person, Reason = "closed", Comment = "next week", CheckData = new List<Web_Query.CheckedDispatchBillModel> { new Web_Query.CheckedDispatchBillModel { Vchcode = "103", BillType = "FHD" } } };
-            Assert.Equal("1", new GetDispatchTeamUserBLL().SubmitDispatchStop(stop)["DateTime"]);
+            Assert.Equal("1", (string)Call(service.SubmitDispatchStop, stop)["DateTime"]);
 
             var filter = new GetDispatchPercentageByEmployee { personid = person, DispatchDate_Begin = day, DispatchDate_End = day };
-            DataTable rate = Rows(new GetDispatchTeamUserBLL().GetDispatchPercentageByEmployee(filter));
-            Assert.Equal(new[] { "E1:2:1:0:50", "E2:1:0:1:0" }, rate.Rows.Cast<DataRow>().Select(r => string.Join(":", r["DispatchUserID"], r["BillQty"], r["FinishQty"], r["StopQty"], Convert.ToDecimal(r["Percentage"]).ToString("0"))));
+            JArray rate = Rows(Call(service.GetDispatchPercentageByEmployee, filter));
+            Assert.Equal(new[] { "E1:2:1:0:50", "E2:1:0:1:0" }, rate.Select(r => string.Join(":", r["DispatchUserID"], r["BillQty"], r["FinishQty"], r["StopQty"], ((decimal)r["Percentage"]).ToString("0"))));
 
             filter.DispatchUserID = "E2";
-            DataRow bill = Rows(new GetDispatchTeamUserBLL().GetDispatchPercentageBillList(filter)).Rows.Cast<DataRow>().Single();
+            JToken bill = Rows(Call(service.GetDispatchPercentageBillList, filter)).Single();
             Assert.Equal("3 closed next week", bill["DispatchState"] + " " + bill["StopReason"] + " " + bill["StopComment"]);
         }
 
@@ -87,12 +96,12 @@ INSERT INTO viw_BelratorBill(单据编号ID, 摘要) VALUES ('V1', 'old');");
         public void CarFinishedBillsAndCarsThatStillHoldTheLoad()
         {
             var finished = new CarDispatchFinishBillListModel { personid = person, CarID = "C1", DispatchDate = day };
-            Assert.Equal("FH-101", Rows(new GetBusinessInReport().GetCarDispatchFinishBillList(finished)).Rows.Cast<DataRow>().Single()["BillCode"]);
+            Assert.Equal("FH-101", (string)Rows(Call(service.GetCarDispatchFinishBillList, finished)).Single()["BillCode"]);
             finished.DispatchDate = "2024-05-07";
-            Rows(new GetBusinessInReport().GetCarDispatchFinishBillList(finished), "noData");
+            Rows(Call(service.GetCarDispatchFinishBillList, finished), "noData");
 
-            DataRow car = Rows(new GetBusinessInReport().GetDispatchCarInfo(new GetDispatchCarInfoModel { personid = person, Volume = "2.5" })).Rows.Cast<DataRow>().Single();
-            Assert.Equal("C1 2", car["CarID"] + " " + Convert.ToDecimal(car["LoadVolume"]).ToString("0"));
+            JToken car = Rows(Call(service.GetDispatchCarInfo, new GetDispatchCarInfoModel { personid = person, Volume = "2.5" })).Single();
+            Assert.Equal("C1 2", car["CarID"] + " " + ((decimal)car["LoadVolume"]).ToString("0"));
         }
 
         [Fact]
@@ -103,64 +112,64 @@ INSERT INTO viw_BelratorBill(单据编号ID, 摘要) VALUES ('V1', 'old');");
                 new DispatchGiveBackBill { Vchcode = "101", BTypeID = "B1", PTypeList = new List<DispatchGiveBackPType> { new DispatchGiveBackPType { PTypeID = "P1", Qty = 2 }, new DispatchGiveBackPType { PTypeID = "P2", Qty = 1 } } },
                 new DispatchGiveBackBill { Vchcode = "999" },
             };
-            Assert.Equal("1", new SubmitBill().SubmitDispatchGiveBackBillList(new SubmitDispatchGiveBackBillList { personid = person, BillList = bills })["DateTime"]);
+            Assert.Equal("1", (string)Call(service.SubmitDispatchGiveBackBillList, new SubmitDispatchGiveBackBillList { personid = person, BillList = bills })["DateTime"]);
 
             string today = DateTime.Now.ToString("yyyy-MM-dd");
-            DataRow index = Rows(new GetDispatchTeamUserBLL().GetDispatchGiveBackIndex(new GetDispatchGiveBackIndexModel { personid = person, GiveBackBeginDate = today, GiveBackEndDate = today })).Rows.Cast<DataRow>().Single();
-            Assert.Equal("FH-101", index["BillCode"]);
+            JToken index = Rows(Call(service.GetDispatchGiveBackIndex, new GetDispatchGiveBackIndexModel { personid = person, GiveBackBeginDate = today, GiveBackEndDate = today })).Single();
+            Assert.Equal("FH-101", (string)index["BillCode"]);
             var body = new GetDispatchGiveBackPTypeBodyModel { personid = person, GiveBackID = index["GiveBackID"].ToString() };
-            Assert.Equal(2, Rows(new GetDispatchTeamUserBLL().GetDispatchGiveBackPTypeBody(body)).Rows.Count);
+            Assert.Equal(2, Rows(Call(service.GetDispatchGiveBackPTypeBody, body)).Count);
 
             var report = new GetDispatchGiveBackGoodsReportModel { personid = person, DeliveryUserID = person, GiveBackBeginDate = today, GiveBackEndDate = today };
-            Assert.Equal(2m, Convert.ToDecimal(Rows(new GetDispatchTeamUserBLL().GetDispatchGiveBackGoodsReport(report)).Rows[0]["Qty"]));
+            Assert.Equal(2m, (decimal)Rows(Call(service.GetDispatchGiveBackGoodsReport, report))[0]["Qty"]);
         }
 
         [Fact]
-        public void TeamMembersOrTheOneDispatcherAndTheBillSteps()
+        public void TeamMembersOrTheOneDispatcherAndTheBillBodyLines()
         {
-            Assert.Equal(2, Rows(new GetDispatchTeamUserBLL().GetDispatchTeamUser(new DispatchTeamUser { personid = person, TeamID = "T1" })).Rows.Count);
-            Assert.Equal("E2", Rows(new GetDispatchTeamUserBLL().GetDispatchTeamUser(new DispatchTeamUser { personid = person, DispatchUser = "E2" })).Rows[0]["UserID"]);
+            Assert.Equal(2, Rows(Call(service.GetDispatchTeamUser, new DispatchTeamUser { personid = person, TeamID = "T1" })).Count);
+            Assert.Equal("E2", (string)Rows(Call(service.GetDispatchTeamUser, new DispatchTeamUser { personid = person, DispatchUser = "E2" }))[0]["UserID"]);
 
-            DataTable steps = Rows(new BaseInterfaceBLL().GetDispatchBillCourse(new GetDispatchBillCourse { personid = person, BillType = "FHD", BillID = "101" }));
-            Assert.Equal(new[] { "STEP_1", "STEP_2" }, steps.Rows.Cast<DataRow>().Select(r => r["NowStepName"].ToString()));
+            JArray lines = Rows(Call(service.GetDispatchBillBodyDetail, new GetDispatchBillCourse { personid = person, BillType = "FHD", BillID = "101" }));
+            Assert.Equal(new[] { "P1:2", "P2:1" }, lines.Select(r => r["PTypeID"] + ":" + r["Qty"]));
         }
 
         [Fact]
         public void ExpenseBillsISubmittedOrApproveAndTheirSteps()
         {
             var range = new CostApprovalRequestModel { personid = person, BeginDate = day, EndDate = day };
-            Assert.Equal("M1", Rows(new MoneyBill().GetMySubmitMoneyBillList(range)).Rows.Cast<DataRow>().Single()["BillID"]);
-            Assert.Equal("M2", Rows(new MoneyBill().GetMyApprovalMoneyBillList(range)).Rows.Cast<DataRow>().Single()["BillID"]);
-            Assert.Equal(2, Rows(new MoneyBill().GetMoneyBillStatus(new BillStatusRequestModel { personid = person, BillID = "M2" })).Rows.Count);
+            Assert.Equal("M1", (string)Rows(Call(service.GetMySubmitMoneyBillList, range)).Single()["BillID"]);
+            Assert.Equal("M2", (string)Rows(Call(service.GetMyApprovalMoneyBillList, range)).Single()["BillID"]);
+            Assert.Equal(2, Rows(Call(service.GetMoneyBillStatus, new BillStatusRequestModel { personid = person, BillID = "M2" })).Count);
         }
 
         [Fact]
         public void WorkflowBillsISubmittedOrApproveAndTheirSteps()
         {
             var range = new WorkflowRequestModel { personid = person, BeginDate = day, EndDate = day };
-            Assert.Equal("W1", Rows(new Belrator_UserKaoQin().GetMySubmitWorkflowBillList(range)).Rows.Cast<DataRow>().Single()["BillID"]);
-            Assert.Equal("W2", Rows(new Belrator_UserKaoQin().GetMyApprovalWorkflowBillList(range)).Rows.Cast<DataRow>().Single()["BillID"]);
-            Assert.Equal("2", Rows(new Belrator_UserKaoQin().GetWorkflowBillStatus(new BillStatusRequestModel { personid = person, BillID = "W2" })).Rows[0]["State"].ToString());
+            Assert.Equal("W1", (string)Rows(Call(service.GetMySubmitWorkflowBillList, range)).Single()["BillID"]);
+            Assert.Equal("W2", (string)Rows(Call(service.GetMyApprovalWorkflowBillList, range)).Single()["BillID"]);
+            Assert.Equal("2", Rows(Call(service.GetWorkflowBillStatus, new BillStatusRequestModel { personid = person, BillID = "W2" }))[0]["State"].ToString());
         }
 
         [Fact]
         public void RequisitionListHeadAndBody()
         {
             var list = new GetStoreDeliveryApplyOfBillListModel { personid = person, BeginDate = day, EndDate = day };
-            Assert.Equal("YH-1", Rows(new GetBusinessInReport().GetStoreDeliveryApplyOfBillList(list)).Rows[0]["BillCode"]);
-            Assert.Equal("K1", Rows(new GetBusinessInReport().GetStoreDeliveryApplyOfBillHead(new GetStoreDeliveryApplyOfBillHeadModel { personid = person, BillID = "SA1" })).Rows[0]["KTypeID"]);
-            Assert.Equal(2, Rows(new GetBusinessInReport().GetStoreDeliveryApplyOfBillBody(new GetStoreDeliveryApplyOfBillBodyModel { personid = person, BillID = "SA1" })).Rows.Count);
+            Assert.Equal("YH-1", (string)Rows(Call(service.GetStoreDeliveryApplyOfBillList, list))[0]["BillCode"]);
+            Assert.Equal("K1", (string)Rows(Call(service.GetStoreDeliveryApplyOfBillHead, new GetStoreDeliveryApplyOfBillHeadModel { personid = person, BillID = "SA1" }))[0]["KTypeID"]);
+            Assert.Equal(2, Rows(Call(service.GetStoreDeliveryApplyOfBillBody, new GetStoreDeliveryApplyOfBillBodyModel { personid = person, BillID = "SA1" })).Count);
         }
 
         [Fact]
         public void StoreDeliveryReadsAsCheckedAfterTheStoreCheck()
         {
             var list = new GetStoreDeliveryOfBillList { personid = person, BeginDate = day, EndDate = day };
-            Assert.Equal("PS-1", Rows(new GetBusinessInReport().GetStoreDeliveryOfBillList(list)).Rows[0]["BillCode"]);
-            Assert.Equal("P1", Rows(new GetBusinessInReport().GetStoreDeliveryOfBillBody(new GetStoreDeliveryOfBillBody { personid = person, BillID = "SD1" })).Rows[0]["PTypeID"]);
+            Assert.Equal("PS-1", (string)Rows(Call(service.GetStoreDeliveryOfBillList, list))[0]["BillCode"]);
+            Assert.Equal("P1", (string)Rows(Call(service.GetStoreDeliveryOfBillBody, new GetStoreDeliveryOfBillBody { personid = person, BillID = "SD1" }))[0]["PTypeID"]);
 
-            Assert.Equal("1", new GetBusinessInReport().SubmitStoreDeliveryBillCheck(new SubmitStoreDeliveryBillCheck { personid = person, BillID = "SD1", CheckComment = "ok" })["DateTime"]);
-            DataRow head = Rows(new GetBusinessInReport().GetStoreDeliveryOfBillHead(new GetStoreDeliveryOfBillHead { personid = person, BillID = "SD1" })).Rows[0];
+            Assert.Equal("1", (string)Call(service.SubmitStoreDeliveryBillCheck, new SubmitStoreDeliveryBillCheck { personid = person, BillID = "SD1", CheckComment = "ok" })["DateTime"]);
+            JToken head = Rows(Call(service.GetStoreDeliveryOfBillHead, new GetStoreDeliveryOfBillHead { personid = person, BillID = "SD1" }))[0];
             Assert.Equal("1 " + person + " ok", head["CheckState"] + " " + head["CheckUserID"] + " " + head["CheckComment"]);
         }
 
@@ -168,28 +177,21 @@ INSERT INTO viw_BelratorBill(单据编号ID, 摘要) VALUES ('V1', 'old');");
         public void CostPricesOfSeveralGoodsWeightedByStock()
         {
             var model = new PGetPTypeStockCostPrice { personid = person, PTypeIDList = new List<string> { "P2", "P1" } };
-            DataTable dt = Rows(new GetStockReport().GetPTypeStockCostPrice(model));
-            Assert.Equal(new[] { "P1 3.50", "P2 0.00" }, dt.Rows.Cast<DataRow>().Select(r => r["PTypeID"] + " " + Convert.ToDecimal(r["CostPrice"]).ToString("0.00")));
+            JArray prices = Rows(Call(service.GetPTypeStockCostPrice, model));
+            Assert.Equal(new[] { "P1 3.50", "P2 0.00" }, prices.Select(r => r["PTypeID"] + " " + ((decimal)r["CostPrice"]).ToString("0.00")));
         }
 
         [Fact]
         public void BillSummaryAndAttachmentsAreReplaced()
         {
             var summary = new EditBillSummaryByAccountBill { personid = person, BillID = "V1", Summary = "s", Comment = "c" };
-            Rows(new GetGraspBillFiles().SubmitEditBillSummaryByAccountBill(summary));
+            Rows(Call(service.SubmitEditBillSummaryByAccountBill, summary));
             Assert.Equal("s c", string.Join(" ", Query("SELECT 摘要, 附加说明 FROM viw_BelratorBill WHERE 单据编号ID = 'V1'").Rows[0].ItemArray));
 
             var accessory = new EditBillAccessoryByAccountBill { personid = person, BillID = "V1", AccessoryList = new List<Web_Query.AccessoryListModel> { new Web_Query.AccessoryListModel { RowNum = "1", FileName = "a.jpg", ImageBase64 = "AA==" } } };
-            Rows(new GetGraspBillFiles().SubmitEditBillAccessoryByAccountBill(accessory));
-            Rows(new GetGraspBillFiles().SubmitEditBillAccessoryByAccountBill(accessory));
+            Rows(Call(service.SubmitEditBillAccessoryByAccountBill, accessory));
+            Rows(Call(service.SubmitEditBillAccessoryByAccountBill, accessory));
             Assert.Equal("a.jpg", Query("SELECT FileName FROM Belrator_BillAccessory WHERE BillID = 'V1'").Rows.Cast<DataRow>().Single()[0]);
-        }
-
-        [Fact]
-        public void WebMethodTakesAndGivesJson()
-        {
-            string reply = new EVTAVIA.AndroidWebSevice().GetDispatchTeamUser("{\"personid\":\"" + person + "\",\"TeamID\":\"T1\"}");
-            Assert.Equal(2, ((JArray)JObject.Parse(reply)["DateTime"]).Count);
         }
 
         [Fact]
@@ -197,14 +199,14 @@ INSERT INTO viw_BelratorBill(单据编号ID, 摘要) VALUES ('V1', 'old');");
         {
             var replies = new[]
             {
-                new GetDispatchTeamUserBLL().SubmitDispatchStop(new SubmitDispatchStop { personid = person }),
-                new GetDispatchTeamUserBLL().GetDispatchTeamUser(new DispatchTeamUser { personid = person }),
-                new GetDispatchTeamUserBLL().GetDispatchPercentageBillList(new GetDispatchPercentageByEmployee { personid = person, DispatchDate_Begin = day, DispatchDate_End = day }),
-                new BaseInterfaceBLL().GetDispatchBillCourse(new GetDispatchBillCourse { personid = person, BillType = "FHD" }),
-                new SubmitBill().SubmitDispatchGiveBackBillList(new SubmitDispatchGiveBackBillList { personid = person }),
-                new MoneyBill().GetMySubmitMoneyBillList(new CostApprovalRequestModel { personid = person, BeginDate = day }),
-                new GetStockReport().GetPTypeStockCostPrice(new PGetPTypeStockCostPrice { personid = person, PTypeIDList = new List<string>() }),
-                new GetGraspBillFiles().SubmitEditBillSummaryByAccountBill(new EditBillSummaryByAccountBill { personid = person }),
+                Call(service.SubmitDispatchStop, new SubmitDispatchStop { personid = person }),
+                Call(service.GetDispatchTeamUser, new DispatchTeamUser { personid = person }),
+                Call(service.GetDispatchPercentageBillList, new GetDispatchPercentageByEmployee { personid = person, DispatchDate_Begin = day, DispatchDate_End = day }),
+                Call(service.GetDispatchBillBodyDetail, new GetDispatchBillCourse { personid = person, BillType = "FHD" }),
+                Call(service.SubmitDispatchGiveBackBillList, new SubmitDispatchGiveBackBillList { personid = person }),
+                Call(service.GetMySubmitMoneyBillList, new CostApprovalRequestModel { personid = person, BeginDate = day }),
+                Call(service.GetPTypeStockCostPrice, new PGetPTypeStockCostPrice { personid = person, PTypeIDList = new List<string>() }),
+                Call(service.SubmitEditBillSummaryByAccountBill, new EditBillSummaryByAccountBill { personid = person }),
             };
             Assert.All(replies, r => Assert.Equal("msg_Error sys003", r["Abonded"] + " " + r["ErrCode"]));
         }
@@ -212,12 +214,12 @@ INSERT INTO viw_BelratorBill(单据编号ID, 摘要) VALUES ('V1', 'old');");
         [Fact]
         public void UnknownBillsGiveNoDataAndBadInputTheSystemError()
         {
-            Rows(new GetBusinessInReport().GetStoreDeliveryOfBillHead(new GetStoreDeliveryOfBillHead { personid = person, BillID = "NO" }), "noData");
-            Rows(new GetBusinessInReport().SubmitStoreDeliveryBillCheck(new SubmitStoreDeliveryBillCheck { personid = person, BillID = "NO" }), "noData");
-            Rows(new GetGraspBillFiles().SubmitEditBillAccessoryByAccountBill(new EditBillAccessoryByAccountBill { personid = person, BillID = "NO" }), "noData");
-            Rows(new MoneyBill().GetMoneyBillStatus(new BillStatusRequestModel { personid = person, BillID = "NO" }), "noData");
+            Rows(Call(service.GetStoreDeliveryOfBillHead, new GetStoreDeliveryOfBillHead { personid = person, BillID = "NO" }), "noData");
+            Rows(Call(service.SubmitStoreDeliveryBillCheck, new SubmitStoreDeliveryBillCheck { personid = person, BillID = "NO" }), "noData");
+            Rows(Call(service.SubmitEditBillAccessoryByAccountBill, new EditBillAccessoryByAccountBill { personid = person, BillID = "NO" }), "noData");
+            Rows(Call(service.GetMoneyBillStatus, new BillStatusRequestModel { personid = person, BillID = "NO" }), "noData");
 
-            var reply = new GetBusinessInReport().GetCarDispatchFinishBillList(new CarDispatchFinishBillListModel { personid = person, CarID = "C1", DispatchDate = "not a date" });
+            var reply = Call(service.GetCarDispatchFinishBillList, new CarDispatchFinishBillListModel { personid = person, CarID = "C1", DispatchDate = "not a date" });
             Assert.Equal("msg_Error sys011", reply["Abonded"] + " " + reply["ErrCode"]);
         }
     }

@@ -156,14 +156,14 @@ namespace DBUtility.PhoneInterface
         }
 
         /// <summary>
-        /// 配送单流程：单据的各步骤
+        /// 配送单表身商品明细
         /// </summary>
         public DataTable GetDispatchBillCourse(GetDispatchBillCourse model)
         {
             using (DbContext DB = GetPhoneDbContext())
             {
-                return DB.ExecuteDataTable(@"SELECT BillType, BillID, OpType, NowStepName, Remarks, NowStepUser, NowStepDepNo, NowStepDate
-                                             FROM Belrator_DispatchBillCourse WHERE BillType = @BillType AND BillID = @BillID ORDER BY NowStepDate",
+                return DB.ExecuteDataTable(@"SELECT AutoID, BillType, BillID, PTypeID, Qty
+                                             FROM Belrator_DispatchBillBodyDetail WHERE BillType = @BillType AND BillID = @BillID ORDER BY PTypeID",
                     new { BillType = model.BillType, BillID = model.BillID });
             }
         }

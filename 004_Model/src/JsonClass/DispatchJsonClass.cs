@@ -156,7 +156,7 @@ namespace Model.JsonClass
     }
 
     /// <summary>
-    /// 获取配送单流程
+    /// 获取配送单表身商品明细
     /// </summary>
     public class GetDispatchBillCourse
     {
