@@ -25,7 +25,7 @@ namespace BLL.Interface
         {
             BasePhoneInterface bpi = GetPesonid(UPback.personid);
             RALMEVEL.HashObject.HashObject back = getphoneformat();
-            DataTable dt = bpi.GetData(UPback);
+            DataTable dt = GraspBaseData.LookBtypeImage(bpi, UPback);
             // The result is always marked success with IsEmptyData "1", even when the table has no
             // rows.
             back["Abonded"] = Model.sysdic._returnResult.success;

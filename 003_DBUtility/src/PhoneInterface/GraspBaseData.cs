@@ -72,6 +72,14 @@ namespace DBUtility
 
         #region 经营户工作台
         /// <summary>
+        /// 按操作员权限和专卖类型查询经营户资料
+        /// </summary>
+        public static DataTable LookBtypeImage(BasePhoneInterface bpi, LookBtypeImageRootObject back)
+        {
+            return bpi.GetData(back);
+        }
+
+        /// <summary>
         /// 查询对应单位是否已经开通
         /// </summary>
         public static DataTable GetCheckPhoneBType(BasePhoneInterface bpi, GetCheckPhoneBTypeObject back)
