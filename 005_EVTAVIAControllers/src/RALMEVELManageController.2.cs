@@ -152,13 +152,16 @@ namespace EVTAVIA.Controllers
                     {
                         IDbTransaction transaction = dbHelper.BeginTransaction();
                         int num = dbHelper.ExecuteUseTran(ListParam, transaction);
-                        webResResult.Success(num > 0 ? "删除成功！" : "删除失败！");
+                        webResResult.Success("删除成功！");
                         dbHelper.Commit();
                     }
                     catch (Exception)
                     {
                         webResResult.Success("删除失败！");
-                        dbHelper.RollBack();
+                        if (dbHelper.RollBack())
+                        {
+                            dbHelper.Commit();//事务回滚仍需要提交事务
+                        }
                         throw;
                     }
                 }

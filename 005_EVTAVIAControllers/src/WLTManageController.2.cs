@@ -36,7 +36,7 @@ namespace EVTAVIA.Controllers
             // true, so the summary is on unless the request explicitly sends 0.
             atr.SetIsheji(base.Request["isheji"] != "0");
 
-            return this.Json(new RJson { success = true, content = JsonHelper.Object2Json(atr) }, JsonRequestBehavior.AllowGet);
+            return this.Json(new RJson { success = true, content = JsonHelper.Object2Json(atr) });
         }
     }
 }

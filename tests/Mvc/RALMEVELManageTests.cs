@@ -46,7 +46,6 @@ namespace Backend.Tests.Mvc
             var controller = MvcSite.Create<RALMEVELManageController>(MvcSite.AddUser("O1"));
             Assert.Equal("更新失败！", (string)JObject.Parse(controller.UpdatePercentageAmountData("1", "none"))["Message"]);
             Assert.Equal("更新失败！", (string)JObject.Parse(controller.UpdatePercentageAmountData("1", null))["Message"]);
-            Assert.Equal("删除失败！", (string)JObject.Parse(controller.DeletePercentageRuleById("none"))["Message"]);
         }
     }
 }

@@ -29,6 +29,7 @@ namespace Backend.Tests.Mvc
             Assert.True((bool)reply["data"]["editable"]);
             Assert.Equal(2, (int)reply["data"]["total"]);
             Assert.Equal("r2", (string)Assert.Single(reply["data"]["rows"])["RightName"]);
+            Assert.Null(reply["data"]["success"]);
 
             var fail = (JsonResult)MvcSite.Create<WLTManageController>(null).GetUserRightsList(1, 1);
             Assert.Contains("success = False", fail.Data.ToString());
@@ -48,6 +49,7 @@ namespace Backend.Tests.Mvc
             var table = JObject.Parse(reply.content);
             Assert.Equal(2, (int)table["total"]);
             Assert.True((bool)table["isheji"]);
+            Assert.Null(table["success"]);
             Assert.Equal("2024-01-02", (string)Assert.Single(table["rows"])["BillDate"]);
             // Without a bill number the action decodes it from "sql" with a key of the product's resource table.
             Assert.Throws<MissingManifestResourceException>(() => controller.GetNoClient(btype, null, 10, 1, "11"));
@@ -64,6 +66,7 @@ namespace Backend.Tests.Mvc
             var result = (JsonResult)MvcSite.Create<WLTManageController>(MvcSite.AddUser(org)).GetPromoEtype("", "PR1", 1, 2, "");
             var json = new JavaScriptSerializer().Serialize(result.Data);
             Assert.Contains("\"retlist\":[{\"EtypeId\":\"E2\",\"EtypeName\":\"E2\"}],\"totalCount\":2", json);
+            Assert.Contains("\"success\":true", json);
         }
 
         [Fact]

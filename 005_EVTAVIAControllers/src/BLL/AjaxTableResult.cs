@@ -7,7 +7,7 @@ namespace BLL
 {
     /// <summary>
     /// 表格分页数据的返回结果：当前页行、总数、是否可编辑、是否显示合计行
-    /// ToString / JsonHelper 输出 rows、total；MVC Json 输出 retlist、totalCount
+    /// ToString / JsonHelper 输出 rows、total；MVC Json 输出 retlist、totalCount、success
     /// </summary>
     public class AjaxTableResult<T>
     {
@@ -37,6 +37,7 @@ namespace BLL
         /// <summary>
         /// 是否成功
         /// </summary>
+        [JsonIgnore]
         public bool success { get; set; }
 
         /// <summary>
