@@ -25,10 +25,14 @@ namespace ZenraRo.Core.Handle
 
         #region 初始化服务
         /// <summary>
-        /// 在设置的端口（PublicClass.Port）上启动服务
+        /// 在设置的端口（PublicClass.Port）上启动服务；启动时软件参数尚未读取，先从软件参数文件读取
         /// </summary>
         public void InitModbusServer()
         {
+            if (PublicClass.Port <= 0)
+            {
+                PublicClass.LoadLastSoftParamFromFile();
+            }
             if (Listener != null || PublicClass.Port <= 0)
             {
                 return;

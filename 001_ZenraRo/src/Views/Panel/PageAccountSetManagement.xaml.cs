@@ -10,6 +10,7 @@ using MahApps.Metro.Controls.Dialogs;
 
 using ZenraRo.Core;
 using ZenraRo.Core.Helper;
+using ZenraRo.Core.Handle;
 using WLTAdmin.DAL.Core;
 using WELRENIX;
 using ZenraRo.Views.Window;
@@ -200,11 +201,20 @@ namespace ZenraRo.Views.Panel
 
         #region 账套列表
         /// <summary>
-        /// 按选择的虚拟目录读取账套
+        /// 按选择的虚拟目录读取账套；数据库连接失败时列表为空，记录并提示错误
         /// </summary>
         private void LoadAccountSet()
         {
-            DataTable dt = new SetIntercalate().GetSetIntercalates(cbVirtualDirectoryList.SelectedItem as string);
+            DataTable dt = new DataTable();
+            try
+            {
+                dt = new SetIntercalate().GetSetIntercalates(cbVirtualDirectoryList.SelectedItem as string);
+            }
+            catch (Exception ex)
+            {
+                LogHandle.Log("读取账套失败：" + ex.Message, LogHandle.LogType.错误日志);
+                MessageBox.Show("读取账套失败，请检查数据库配置：" + ex.Message, "提示", MessageBoxButton.OK, MessageBoxImage.Warning);
+            }
             dg_VirtualDirectoryData.ItemsSource = dt.Rows.Cast<DataRow>().Select(r => new AccountSetModel
             {
                 ZTCode = r["ZTCode"].ToString(),
