@@ -25,9 +25,9 @@ namespace BLL.Interface
             int cecn = 0;
             string creator = "";
             string zhanleixing = "";
-            // creator and zhanleixing stay empty unless PageIndex equals this literal. Otherwise
+            // creator and zhanleixing are looked up only for the 拍摄现场 order type. Otherwise
             // the response still carries both keys, with empty values.
-            if (string.Equals(Model.PageIndex, "拍摄现场"))
+            if (string.Equals(Model.OrderType, "拍摄现场"))
             {
                 creator = SQLlist.HasRange(BasePI, Model.AccessToken, Model.OrderType, Model.FSCompanyGUID, Model.MakeCompanyGUID, Model.KGICompanyGUID, Model.CustomerCompanyGUID);
                 zhanleixing = SQLlist.GetBelrator_Role_Name(BasePI, Model.AccessToken, Model.OrderType, Model.FSCompanyGUID, Model.MakeCompanyGUID, Model.KGICompanyGUID, Model.CustomerCompanyGUID);

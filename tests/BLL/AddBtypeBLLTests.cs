@@ -76,6 +76,9 @@ namespace Backend.Tests.BLL
             Assert.Equal(new[] { "t1", "t2" }, new[] { photos[0]["PhotoTypeGUID"], photos[1]["PhotoTypeGUID"] });
             Assert.Equal("r.jpg", ((RALMEVEL.HashObject.HashObjectList)photos[0]["gettpicturelist"])[0]["ImageUrl"]);
             Assert.Empty((RALMEVEL.HashObject.HashObjectList)photos[1]["gettpicturelist"]);
+            // The scope is looked up for the 拍摄现场 order type.
+            Sql("INSERT INTO Belrator_UpLoadImage(orderImageGUID, OrderType) VALUES('i4', '拍摄现场')");
+            Assert.Equal("1", ((RALMEVEL.HashObject.HashObject)bll.GetPhotoList(new GetPhotoListObject { AccessToken = person, PageIndex = "1", OrderType = "拍摄现场" })["DateTime"])["AccessToken"]);
 
             var types = (DataTable)bll.GetBTypeHasDataImageType(new GetBTypeHasDataImageType { AccessToken = person, OrderType = "R" })["DateTime"];
             Assert.Equal("Side", Assert.Single(types.Rows.Cast<DataRow>())["PhotoTypeName"]);
