@@ -76,6 +76,8 @@ namespace Backend.Tests.DBUtility
             TestZT t = new TestZT();
             Assert.True(t.GetList(zt));
             Assert.True(t.GetListvirytual(zt, "it-" + zt));
+            Assert.False(t.GetList("none" + zt));
+            Assert.False(t.GetListvirytual(zt, "none"));
             Assert.Equal("Shop", t.GetAccountData("it-" + zt).Rows[0]["ZTName"]);
             Assert.Equal("L1", t.GetListvirtualData("lb-" + zt).Rows[0]["PathNumber"]);
             Assert.True(t.GetListData().Rows.Count >= 1);

@@ -13,8 +13,8 @@ namespace DBUtility.Common
     public partial class GraspCGMApiClient
     {
         /// <summary>
-        /// Clears the stored records of a bill so it can be saved again. It returns true when every
-        /// delete runs without throwing, even if no rows matched.
+        /// Clears the stored records of a bill so it can be saved again, in one transaction. It
+        /// returns true when every delete runs without throwing, even if no rows matched.
         /// </summary>
         private bool EditBelratorBillData(string BillNumberID, string BillTypeID, string VchCode, string BillDate, int BTypeRecID, bool IfEditBill = false, string EditBillID = "", bool IsKHTBill = false)
         {
@@ -34,6 +34,8 @@ namespace DBUtility.Common
 
                 using (DbContext db = new DbContext(DBConnect.GetConnString(), typeof(SqlClientFactory)))
                 {
+                    // A failed delete rolls the earlier ones back when the context is disposed.
+                    db.BeginTransaction();
                     // With no edit, the builder stays empty and this batch is skipped.
                     if (strExistSql.Length > 0)
                     {
@@ -51,6 +53,7 @@ namespace DBUtility.Common
                         int numinf = db.ExecuteNonQuery(CommandType.Text, @"delete from viw_BelratorBody_Inf where 单据编号ID=@PBillNumberID and 收发标志=@in_or_out and 单据类型=@BillType ",
                            new { @PBillNumberID = BillNumberID, @BillDate = BillDate, @BillType = BTypeRecID }, null, null);
                     }
+                    db.Commit();
                 }
 
                 IfSuccess = true;

@@ -86,9 +86,9 @@ namespace DBUtility.PhoneInterface
             }
             catch (Exception ex)
             {
-                // Errors are only logged and not rethrown, so the caller cannot tell whether the
-                // comment was saved.
+                // Errors are logged and rethrown, so the caller knows the comment was not saved.
                 LogHelper.Error("DispatchGraspBillComment error", ex.ToString());
+                throw;
             }
         }
 

@@ -38,14 +38,13 @@ namespace DBUtility.PhoneInterface
             SqlDbParameters sqlParam = new SqlDbParameters();
             sqlParam.Add("@ZTCode", ZTCode);
 
-            // Plain UNION removes duplicates across the whole combined set, not just the last
-            // branch. So a matching wsmzt row whose year equals the current year merges into the
-            // second constant row instead of adding a new one.
-            dt = SqlHelper.ExecuteTable(SqlHelper.cnctStrPdaClient, CommandType.Text, @"select year(getdate()) as nian,1 as flag,1 as isyy  union all select year(getdate()) as nian,1 as flag,0 as isyy  union    select  datepart(year,gettime) as nian ,1 as flag,0 as isyy  from wsmzt where   " + link, sqlParam);
+            // UNION ALL keeps every matching wsmzt row, so each one adds a row after the two
+            // constant rows.
+            dt = SqlHelper.ExecuteTable(SqlHelper.cnctStrPdaClient, CommandType.Text, @"select year(getdate()) as nian,1 as flag,1 as isyy  union all select year(getdate()) as nian,1 as flag,0 as isyy  union all select  datepart(year,gettime) as nian ,1 as flag,0 as isyy  from wsmzt where   " + link, sqlParam);
 
-            // The two constant rows differ only in isyy, so both survive the UNION and count
-            // toward this threshold.
-            if (dt.Rows.Count >= 2)//这个帐套还是地点
+            // The two constant rows are always there, so only a third row means a matching
+            // account set.
+            if (dt.Rows.Count > 2)//这个帐套还是地点
             {
                 isyy = true;
             }
@@ -71,9 +70,9 @@ namespace DBUtility.PhoneInterface
             sqlParam.Add("@ZTCode", ZTCode);
             sqlParam.Add("@VirtualName", virtualname);
             // This is the same query shape as GetList, with an extra filter on the virtual name.
-            dt = SqlHelper.ExecuteTable(SqlHelper.cnctStrPdaClient, CommandType.Text, @"select year(getdate()) as nian,1 as flag,1 as isyy  union all select year(getdate()) as nian,1 as flag,0 as isyy  union    select  datepart(year,gettime) as nian ,1 as flag,0 as isyy  from wsmzt where   " + link, sqlParam);
+            dt = SqlHelper.ExecuteTable(SqlHelper.cnctStrPdaClient, CommandType.Text, @"select year(getdate()) as nian,1 as flag,1 as isyy  union all select year(getdate()) as nian,1 as flag,0 as isyy  union all select  datepart(year,gettime) as nian ,1 as flag,0 as isyy  from wsmzt where   " + link, sqlParam);
 
-            if (dt.Rows.Count >= 2)//这个帐套还是地点
+            if (dt.Rows.Count > 2)//这个帐套还是地点
             {
                 isyy = true;
             }

@@ -19,7 +19,7 @@ namespace DBUtility.WEBEditionName
             // the closed xblnr mark.
             strSql.Append(""
                           + " SELECT  Distinct d.kunag,  a.billid,  d.belnr,  d.gjahr, f.vkbur," +
-                          @" (CASE g.zp_serialno WHEN NULL THEN '01' ELSE REPLACE(g.zp_serialno,'.','') + '01' END) AS zp_serialno,
+                          @" (CASE WHEN g.zp_serialno IS NULL THEN '01' ELSE REPLACE(g.zp_serialno,'.','') + '01' END) AS zp_serialno,
  CONVERT(datetime, f.zp_precustimedate) AS riqi1," +
                           " a.remail,  a.rphone,e.kunnr,g.zforcastdate  FROM   Opr AS a INNER JOIN  lirmodeldetail AS b ON a.trn_primarykey = b.mpk   INNER JOIN" +
                           "  lirsalesorderdetail AS c ON b.trn_primarykey = c.ppk  AND a.trn_primarykey = c.mpk  INNER JOIN  lirsalesorder AS d ON c.mpk = d.trn_primarykey  INNER join" +
@@ -33,7 +33,7 @@ namespace DBUtility.WEBEditionName
             var strSql1 = new StringBuilder();
             strSql1.Append(""
                            + " SELECT  Distinct d.kunag,  a.billid,  d.belnr,  d.gjahr, f.vkbur,'01' as zp_serialno," +
-                           "  CONVERT(datetime, 'zp_precustimedate') AS riqi1," +
+                           "  CONVERT(datetime, f.zp_precustimedate) AS riqi1," +
                            " a.remail,  a.rphone,e.kunnr,g.zforcastdate  FROM   Opr AS a INNER JOIN  lirmodeldetail AS b ON a.trn_primarykey = b.mpk   INNER JOIN" +
                            "  lirsalesorderdetail AS c ON b.trn_primarykey = c.ppk  AND a.trn_primarykey = c.mpk  INNER JOIN  lirsalesorder AS d ON c.mpk = d.trn_primarykey  INNER join" +
                            @"  kna1 as e on d.kunag=e.kunnr inner join vbak as f on d.belnr=f.vbeln inner join zbaofeidingjahuishoubiao as g on d.belnr=g.vbeln where a.billid='" +

@@ -101,7 +101,7 @@ namespace DBUtility.WEBEditionName
                 detailDateWhere = string.Format(@" AND m.jm_il_settle_time BETWEEN '" + EscapeSql(model.SettleStartDate) + "' AND '" + EscapeSql(model.SettleEndDate) + "'");
             }
 
-            if (string.IsNullOrEmpty(model.SettleStartDate) && string.IsNullOrEmpty(model.SettleEndDate))
+            if (string.IsNullOrEmpty(model.SettleStartDate) && string.IsNullOrEmpty(model.SettleEndDate) && !string.IsNullOrEmpty(model.StartDate) && !string.IsNullOrEmpty(model.EndDate))
             {
                 dateWhere = string.Format(@" AND m.jm_il_reception_time BETWEEN '" + EscapeSql(model.StartDate) + "' AND '" + EscapeSql(model.EndDate) + "'");
                 detailDateWhere = string.Format(@" AND m.jm_il_reception_time BETWEEN '" + EscapeSql(model.StartDate) + "' AND '" + EscapeSql(model.EndDate) + "' AND m.jm_il_detail_status = '1'");
@@ -139,14 +139,14 @@ namespace DBUtility.WEBEditionName
                     suffix = "_level" + level.ToString() + "_sub";
                 }
 
-                sql += string.Format(@" SELECT m.depoid, SUM(m.jm_il_amount) AS outputValue INTO #output" + suffix + " " + detailFilter + " " + dateRangeWhere + " GROUP BY m.depoid; UPDATE r SET r.outputValue = ISNULL(r.outputValue, 0) + o.outputValue FROM #result r INNER JOIN #output" + suffix + " o ON r.depoid = o.depoid; DROP TABLE #output" + suffix + ";");
+                sql += string.Format(@" SELECT m.depoid, SUM(m.jm_il_amount) AS outputValue INTO #output" + suffix + " " + detailFilter + " " + dateRangeWhere + " GROUP BY m.depoid; UPDATE r SET r.outputValue = o.outputValue FROM #result r INNER JOIN #output" + suffix + " o ON r.depoid = o.depoid; DROP TABLE #output" + suffix + ";");
                 sql += string.Format(@" SELECT s.depoid, SUM(m.jm_il_parts_amount) AS partsValue INTO #parts" + suffix + " FROM pi_svi_dim_store s WITH (NOLOCK) INNER JOIN jm_item_list m WITH(NOLOCK) ON s.depoid = m.depoid WHERE " + value +
                                     " AND s.brand_name IN (SELECT brand_name FROM pi_svi_dim_store WITH (NOLOCK) WHERE " + value +
                                     ") AND s.brand_id IN (SELECT brand_id FROM pi_svi_dim_store WITH (NOLOCK) WHERE " + value +
                                     ") AND s.depoid IN (SELECT depoid FROM pi_svi_dim_store WITH (NOLOCK) WHERE " + value +
-                                    ") AND m.jm_il_id IN (SELECT m.jm_il_id " + detailFilter + ") " + dateRangeWhere + " GROUP BY s.depoid; UPDATE r SET r.partsValue = ISNULL(r.partsValue, 0) + p.partsValue FROM #result r INNER JOIN #parts" + suffix + " p ON r.depoid = p.depoid; DROP TABLE #parts" + suffix + ";");
-                sql += string.Format(@" SELECT m.depoid, SUM(m.jm_il_hour_amount) AS hourValue INTO #hour" + suffix + " " + detailFilter + " " + dateRangeWhere + " GROUP BY m.depoid; UPDATE r SET r.hourValue = ISNULL(r.hourValue, 0) + h.hourValue FROM #result r INNER JOIN #hour" + suffix + " h ON r.depoid = h.depoid;");
-                sql += string.Format(@" DELETE FROM #hour" + suffix + " WHERE depoid NOT IN (SELECT m.depoid " + detailFilter + " " + dateRangeWhere + "); DROP TABLE #hour" + suffix + "; PRINT '#hour" + suffix);
+                                    ") AND m.jm_il_id IN (SELECT m.jm_il_id " + detailFilter + ") " + dateRangeWhere + " GROUP BY s.depoid; UPDATE r SET r.partsValue = p.partsValue FROM #result r INNER JOIN #parts" + suffix + " p ON r.depoid = p.depoid; DROP TABLE #parts" + suffix + ";");
+                sql += string.Format(@" SELECT m.depoid, SUM(m.jm_il_hour_amount) AS hourValue INTO #hour" + suffix + " " + detailFilter + " " + dateRangeWhere + " GROUP BY m.depoid; UPDATE r SET r.hourValue = h.hourValue FROM #result r INNER JOIN #hour" + suffix + " h ON r.depoid = h.depoid;");
+                sql += string.Format(@" DELETE FROM #hour" + suffix + " WHERE depoid NOT IN (SELECT m.depoid " + detailFilter + " " + dateRangeWhere + "); DROP TABLE #hour" + suffix + "; PRINT '#hour" + suffix + "';");
             }
 
             sql += string.Format(string.Format(@" SELECT COUNT(1) AS ROWCOUNT FROM #result r WHERE 1 = 1 {0};

@@ -135,7 +135,7 @@ namespace DBUtility.WEBEditionName
                 }
                 if (model.GameKind == (int)GameKind.Keno)
                     KenoField = StudyGame.sqlKeno(true, ValueCondition);
-                if (model.GameKind == (int)GameKind.Chess)
+                if (model.GameKind == (int)GameKind.Chess || model.GameKind == (int)GameKind.ZhenRen || model.GameKind == (int)GameKind.QiPai || model.GameKind == (int)GameKind.Slot)
                     ChessField = StudyGame.sqlChess(true, ValueCondition);
 
                 if (model.GameKind == (int)GameKind.CaiPiao)
@@ -147,25 +147,25 @@ namespace DBUtility.WEBEditionName
                         if (model.CollectMode == Sport.SUPER.ToString() ||
                             model.CollectMode == Sport.SABA.ToString())
                             AllbetDetail = "WITH t AS (" + SportField + " UNION ALL " + XtcSportField + ")" + CalculationUnit + dateWhere + "  Order By CreateTime DESC";
-                        else AllbetDetail = CalculationUnit + dateWhere + "  Order By CreateTime DESC";
+                        else AllbetDetail = "WITH t AS (" + SportField + ")" + CalculationUnit + dateWhere + "  Order By CreateTime DESC";
                         break;
                     case GameKind.Keno:
-                        AllbetDetail = CalculationUnit + dateWhere;
+                        AllbetDetail = "WITH t AS (" + KenoField + ")" + CalculationUnit + dateWhere;
                         break;
                     case GameKind.Chess:
-                        AllbetDetail = CalculationUnit + dateWhere;
+                        AllbetDetail = "WITH t AS (" + ChessField + ")" + CalculationUnit + dateWhere;
                         break;
                     case GameKind.ZhenRen:
-                        AllbetDetail = CalculationUnit + dateWhere + "  Order By CreateTime DESC";
+                        AllbetDetail = "WITH t AS (" + ChessField + ")" + CalculationUnit + dateWhere + "  Order By CreateTime DESC";
                         break;
                     case GameKind.QiPai:
-                        AllbetDetail = CalculationUnit + dateWhere + "  Order By CreateTime DESC";
+                        AllbetDetail = "WITH t AS (" + ChessField + ")" + CalculationUnit + dateWhere + "  Order By CreateTime DESC";
                         break;
                     case GameKind.Slot:
-                        AllbetDetail = CalculationUnit + dateWhere + "  Order By CreateTime DESC";
+                        AllbetDetail = "WITH t AS (" + ChessField + ")" + CalculationUnit + dateWhere + "  Order By CreateTime DESC";
                         break;
                     case GameKind.CaiPiao:
-                        AllbetDetail = CalculationUnit + dateWhere;
+                        AllbetDetail = "WITH t AS (" + CaiPiaoField + ")" + CalculationUnit + dateWhere;
                         break;
                 }
             }
@@ -234,7 +234,7 @@ namespace DBUtility.WEBEditionName
                     KenoField = string.Format(StudyGame.gsKeno, StudyGame.sbColumn);
                 if (model.GameKind == (int)GameKind.Chess)
                     ChessField = string.Format(StudyGame.gsChess, StudyGame.sbColumn);
-                if (model.GameKind == (int)GameKind.ZhenRen)
+                if (model.GameKind == (int)GameKind.ZhenRen || model.GameKind == (int)GameKind.QiPai || model.GameKind == (int)GameKind.Slot)
                 {
                     ChessField = string.Format(StudyGame.gsChess, StudyGame.sbColumn);
                 }
