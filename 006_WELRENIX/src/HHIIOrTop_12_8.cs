@@ -24,8 +24,8 @@ namespace WELRENIX
             }
             // All script paths follow the pattern
             // StartupPath\InstallData\<PlasticDllName>\<DbOrTrance><name>.sql.
-            string[] paths = { Application.StartupPath, "InstallData", InstallData.PlasticDllName, "HHIIOrTop_12_8" + InstallData.DbOrTrance + ".sql" };
-            string SQL_InstallData = Path.Combine(Application.StartupPath, "InstallData", InstallData.PlasticDllName, InstallData.DbOrTrance + "HHIIOrTop_12_7.sql");
+            string[] paths = { Application.StartupPath, "InstallData", InstallData.PlasticDllName, InstallData.DbOrTrance + "HHIIOrTop_12_8.sql" };
+            string SQL_InstallData = Path.Combine(Application.StartupPath, "InstallData", InstallData.PlasticDllName, InstallData.DbOrTrance + "HHIIOrTop_12_8.sql");
             string[] path = { Application.StartupPath, "InstallData", InstallData.PlasticDllName, InstallData.DbOrTrance + "PUB_TABLE.sql" };
             string SQL_PubTable = Path.Combine(path);
             string[] paths1 = { Application.StartupPath, "InstallData", InstallData.PlasticDllName, InstallData.DbOrTrance + "OrTrace_A9_MIDDLE.sql" };
@@ -108,9 +108,8 @@ namespace WELRENIX
             DBA_Func.To_ExecteSql(MAKESENDXINDANGWEI);
 
 
-            // The DbOrTrance prefix is put in front of the filled main script before it is
-            // executed.
-            string SqlcomStr = InstallData.DbOrTrance + InstallDataScript;
+            // DbOrTrance is only the file-name prefix; the filled main script runs as it stands.
+            string SqlcomStr = InstallDataScript;
             // The main script's result decides the return value; a value of 0 from To_ExecteSql
             // counts as failure. Errors from the earlier scripts do not change the result.
             if (DBA_Func.To_ExecteSql(SqlStr,SqlcomStr).ToInt() == 0)

@@ -77,11 +77,11 @@ namespace WELRENIX
             {
                 Install.ShowLoadInfoEvent(Install.ResourceManager.GetString("InfoError"));
                 Install.ShowLoadInfoEvent(ex);
+                return false;
             }
             #endregion 
 
-			// Always returns true, even when the batch failed and the error was only reported, so
-			// callers cannot use the result to detect failure.
+			// A failed batch is reported above and returns false.
 			return true;
         }
         #endregion
@@ -222,10 +222,10 @@ namespace WELRENIX
             {
                 Install.ShowLoadInfoEvent(Install.ResourceManager.GetString("InfoError"));
                 Install.ShowLoadInfoEvent(ex);
+                return false;
             }
             #endregion
-            // Always true, including after a reported failure; callers cannot tell from the result
-            // whether the data was restored.
+            // A failed restore is reported above and returns false.
             return true;
         }
         #endregion
@@ -276,8 +276,9 @@ namespace WELRENIX
             {
                 Install.ShowLoadInfoEvent(Install.ResourceManager.GetString("InfoError"));
                 Install.ShowLoadInfoEvent(ex);
+                return false;
             }
-            // Always true; a failed delete is only shown through ShowLoadInfoEvent.
+            // A failed delete is shown through ShowLoadInfoEvent and returns false.
             return true;
         }
     }

@@ -84,9 +84,9 @@ namespace WELRENIX
                 var title = Install.GetRandomName(25434);
                 var msg = new string[] { ex.ToString() };
                 Tool.NewLog(title, msg);
+                return false;
             }
-            // Always returns true, even when the script failed; failures show up only in the log
-            // written by the catch block.
+            // A failed script is logged by the catch block and returns false.
             return 1 > 0;
         }
     }

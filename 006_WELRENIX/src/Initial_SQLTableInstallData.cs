@@ -26,11 +26,10 @@ namespace WELRENIX
         public static string MoneyBillName = "";//结算单
         public static string Var_SetMeeting = ""; //公共登记参数
         /// <summary>
-        /// This is built once, when the type is first initialised, from whatever
-        /// BsDispatchModeSetCom holds at that moment. Assigning BsDispatchModeSetCom later does not
-        /// change this value or _BsDispatchModeSet.
+        /// This is read from BsDispatchModeSetCom each time, so a value assigned before an instance
+        /// is constructed reaches _BsDispatchModeSet.
         /// </summary>
-        private static string BsDispatchModeSetComment = "" + BsDispatchModeSetCom + "";
+        private static string BsDispatchModeSetComment { get { return "" + BsDispatchModeSetCom + ""; } }
 
 
         //成员变量 字段内容定义
@@ -905,8 +904,7 @@ namespace WELRENIX
 
             _DispatchMode
                 = "0";
-            // This takes the frozen copy in BsDispatchModeSetComment, not the current value of
-            // BsDispatchModeSetCom.
+            // This takes the current value of BsDispatchModeSetCom through BsDispatchModeSetComment.
             _BsDispatchModeSet
                 = "" + BsDispatchModeSetComment;
             _DispatchWorkflow

@@ -19,9 +19,9 @@ namespace WELRENIX
 
             //开始获取所有的SQL语句
             var wltdecrsql = new StringBuilder();
-            var _strSQL21023 = wltdecrsql.Append("select xm.MYFLAG,xm.YKFLAG,xm.YONGH||' '||xm.XINGM as yhmc,xm.FENGS,jk.MENGC as fengsname from  SJ_YONGHJB xm,SJ_FENGSBZ jk where xm.FENGS=jk.ID and xm.deleteflag=0 ");
-            var _strSQL21191 = wltdecrsql.Append("select PROPERTYNAME as ckey,PROPERTYVALUE as cvalue from ZENRAROCONFIG");
-            var _strSQL21214 = wltdecrsql.Append("delete from REQLAYOUTPANNELDATA where delete_flag=1");
+            var _strSQL21023 = wltdecrsql.Append("select xm.MYFLAG,xm.YKFLAG,xm.YONGH||' '||xm.XINGM as yhmc,xm.FENGS,jk.MENGC as fengsname from  SJ_YONGHJB xm,SJ_FENGSBZ jk where xm.FENGS=jk.ID and xm.deleteflag=0 ;");
+            var _strSQL21191 = wltdecrsql.Append("select PROPERTYNAME as ckey,PROPERTYVALUE as cvalue from ZENRAROCONFIG;");
+            var _strSQL21214 = wltdecrsql.Append("delete from REQLAYOUTPANNELDATA where delete_flag=1;");
             _retMD._InfoData = wltdecrsql.ToString();
 
             return _retMD;
@@ -151,6 +151,7 @@ namespace WELRENIX
                 _LogFile[0] = "是否继续执行客户端立刻退出下一步";
                 _LogFile[1] = ex.ToString() + Environment.NewLine + contBuilder;
                 LogFile.INSTANCE.AppendLogFile(contBuilder, _LogFile);
+                return false;
             }
 
             return true;
@@ -178,7 +179,7 @@ namespace WELRENIX
                 var dir = new DirectoryInfo(Directory.GetCurrentDirectory() + @"\Lib\" + EditionName).GetFileSystemInfos();
                 zhuceBS = RunSysSP(dir, 1, EditionName);
                 var filename = Directory.GetCurrentDirectory() + @"\Sql\MDPPEngine_ConfigVersion.txt";
-                zhuceBS = DeleteDir(filename);
+                if (File.Exists(filename)) File.Delete(filename);
             }
             catch (Exception ex)
             {

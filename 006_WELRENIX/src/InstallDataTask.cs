@@ -24,9 +24,9 @@ namespace WELRENIX
             // needs an escaped quote inside it would be changed too.
             DataScript = (InstallDataScript + DataScript).Replace("''", "NULL");
 
-            // The method returns true only when the combined script, after NULL replacement, is at
-            // most 50000 characters long.
-            return (DataScript.Length > 50000) ? (false) : (true);
+            // A combined script over 50000 characters is refused; otherwise the result is that of
+            // running it.
+            return (DataScript.Length > 50000) ? (false) : (SQLUtility.EXE_UnknownSQL(DataScript));
         }
     }
 }

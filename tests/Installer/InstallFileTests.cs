@@ -26,6 +26,7 @@ namespace Backend.Tests.Installer
         {
             PubReturnExTable ret = new Install().GetLoginUserSqlStr();
             Assert.True(ret.isReturnOK);
+            Assert.Equal(3, ret._InfoData.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Length);
             Assert.Contains("from ZENRAROCONFIG", ret._InfoData);
 
             string dir = Path.Combine(BaseDir, "deldir" + Guid.NewGuid().ToString("N"));
@@ -43,7 +44,7 @@ namespace Backend.Tests.Installer
             Assert.True(installer.Initial_SQLTableInstallData("", null));
             var db = DbHelperSQLite.CreateDBHelperSQLite();
             var tables = db.Getdt(db.MyConnnectStr(installer.PhoneDbName), "SELECT name FROM sqlite_master WHERE type='table'");
-            Assert.Equal(14, tables.Rows.Count);
+            Assert.Equal(15, tables.Rows.Count);
         }
 
         [Fact]

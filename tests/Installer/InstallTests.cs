@@ -66,10 +66,10 @@ namespace Backend.Tests.Installer
         }
 
         [Fact]
-        public void UpgradeTableDataRunsTheStepsAndLogsTheHiddenStepFailure()
+        public void UpgradeTableDataReportsAndLogsTheHiddenStepFailure()
         {
             DbHelperSQL.ExecuteSqlByTime("INSERT INTO PubConfig(Name, Property, Value) VALUES('E1', 'VER', '79#1')");
-            Assert.True(new Install().UpgradeTableData("db", "E1", "", "", false));
+            Assert.False(new Install().UpgradeTableData("db", "E1", "", "", false));
             Assert.Contains("MissingManifestResourceException", TodayLog());
         }
 
@@ -79,9 +79,13 @@ namespace Backend.Tests.Installer
             DbHelperSQL.ExecuteSqlByTime("INSERT INTO PubConfig(Name, Property, Value) VALUES('BS该版本小于等于BS的数据源', 'SD', '')");
             string cwd = Directory.GetCurrentDirectory();
             Directory.SetCurrentDirectory(BaseDir);
+            string version = Path.Combine(BaseDir, "Sql", "MDPPEngine_ConfigVersion.txt");
+            Directory.CreateDirectory(Path.GetDirectoryName(version));
+            File.WriteAllText(version, "1");
             try
             {
                 Assert.True(new Install().InstallStoredProcedure("", "", "BS"));
+                Assert.False(File.Exists(version));
                 Assert.False(new Install().InstallStoredProcedure("", "", "NoSuchEdition"));
             }
             finally
@@ -130,6 +134,21 @@ namespace Backend.Tests.Installer
 
             data.PlasticDllName = Path.Combine(BaseDir, "InstallData", "NoSuchFolder");
             Assert.False(new HHIIOrTop_12_8().Initial_SQLTableInstallData("", data));
+        }
+
+        [Fact]
+        public void HandheldScriptsTakeTheFileNamePrefix()
+        {
+            string dir = Path.Combine(BaseDir, "InstallData", "T" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            foreach (string file in Directory.GetFiles(Path.Combine(BaseDir, "InstallData", "HHIIOrTop_12_8")))
+            {
+                string name = Path.GetFileName(file);
+                File.Copy(file, Path.Combine(dir, (name.StartsWith("GxBasFrm") ? string.Empty : "T_") + name));
+            }
+            var data = new Initial_SQLTableInstallData { PlasticDllName = dir, DbOrTrance = "T_", ManageCode = "M02", ver_No = 128 };
+            Assert.True(new HHIIOrTop_12_8().Initial_SQLTableInstallData("", data));
+            Assert.Equal("M02", Scalar("SELECT ManageCode FROM HH_ManageSet"));
         }
 
         [Fact]
