@@ -141,6 +141,8 @@ namespace ZenraRo.Views.Panel
                     _busyIndicator.IsBusy = false;
                 }));
                 string retstr = string.Empty;
+                // An error thrown by Start is shown through the default branch.
+                if (es.Error != null) ReturnValues = es.Error.Message;
                 string retValues = ReturnValues;
                 // Codes 0, 1, 2, 3 and 9 map to fixed messages. Any other string from Start is
                 // shown as-is.

@@ -95,6 +95,8 @@ namespace ZenraRo.Views.Panel
                 }), System.Windows.Threading.DispatcherPriority.Normal);
 
                 string Sucess = string.Empty;
+                // An error thrown by the helper is shown through the default branch.
+                if (es.Error != null) ReturnValues = es.Error.Message;
                 // Each known result code from the helper becomes a message naming
                 // PublicClass.SystemName. Any other value is shown to the user as it stands.
                 switch (ReturnValues)

@@ -30,6 +30,7 @@ namespace ZenraRo.Views.Window
             System.Diagnostics.Process App = new System.Diagnostics.Process();
             App.StartInfo.FileName = "https://docs.example/#/note/6";
             App.Start();
+            App.Dispose();
         }
 
         //检查更新
