@@ -19,17 +19,17 @@ namespace ZenraRo
 
     protected override void OnStartup(StartupEventArgs e)
     {
-      string a = string.Empty;
+      string arg = string.Empty;
       base.OnStartup(e);
       if (e.Args.Length > 0)
       {
-        a = e.Args[0];
-        if (!string.IsNullOrEmpty(a))
+        arg = e.Args[0];
+        if (!string.IsNullOrEmpty(arg))
         {
           // Only the first argument is read, and it must match exactly, including case.
-          if (a == "shortcutaccess")
+          if (arg == "shortcutaccess")
             PublicClass.IsShortcutAccess = true;
-          else if (a == "runminimizeform")
+          else if (arg == "runminimizeform")
             PublicClass.RunMinimizeForm = true;
         }
       }
@@ -58,21 +58,19 @@ namespace ZenraRo
 
     public void FirstInstance()
     {
-      Process process = null;
-      int num1 = 0;
-      foreach (Process process1 in Process.GetProcesses())
+      int count = 0;
+      foreach (Process process in Process.GetProcesses())
       {
-        process = process1;
         // Counts only processes started from this install folder. Copies run from elsewhere are
         // not counted.
         if (process.ProcessName == "ZenraRo" && process.MainModule.FileName == PublicClass.RunAddress + "ZenraRo.exe")
         {
-          ++num1;
+          ++count;
         }
       }
       // Shows the warning only when two or more matching processes exist. The count includes this
       // process, so 2 means another copy is running. It exits only when the box returns OK.
-      if (num1 < 2 || MessageBox.Show("WLT服务器端中间件正在运行！\n请首先关闭当前正在运行的服务端中间件！\n如果您之前没有启动过中间件，是\"ZenraRo\"的软件冲突，请修改！", "提示", MessageBoxButton.OK, MessageBoxImage.Hand) != MessageBoxResult.OK)
+      if (count < 2 || MessageBox.Show("WLT服务器端中间件正在运行！\n请首先关闭当前正在运行的服务端中间件！\n如果您之前没有启动过中间件，是\"ZenraRo\"的软件冲突，请修改！", "提示", MessageBoxButton.OK, MessageBoxImage.Hand) != MessageBoxResult.OK)
         return;
       Environment.Exit(0);
     }
