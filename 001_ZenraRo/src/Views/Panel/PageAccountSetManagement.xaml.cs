@@ -64,10 +64,8 @@ namespace ZenraRo.Views.Panel
             DataTable dt = DAL.TbVerNo.GetData();
             WELRENIX.Install install = PublicClass.ReadInstallIni();
             dt = DAL.TbEdition.GetData(install.rowguid_e);
-            int rowno = dt.Rows.Count;
             //先判断服务器版本号是否一致
             string msg1 = "";
-            string msg2 = "";
             string AccountName = "";
             // Builds a label in the same shape as SerVer(SerEdition): a ver_general row "A" and a
             // ver_hrp row "B" give "A(B)". Several rows of the same kind are concatenated in row
@@ -78,7 +76,6 @@ namespace ZenraRo.Views.Panel
                     if (ver == "ver_general")
                     {
                         AccountName = AccountName + dt.Rows[i]["EditionName"].ToString().Trim();
-                        msg2 = dt.Rows[i]["EditionName"].ToString().Trim();
                     }
                     else if (ver == "ver_hrp")
                     {
@@ -98,8 +95,7 @@ namespace ZenraRo.Views.Panel
                     // Even when the versions differ, OK on the warning still starts the download.
                     if (AccountName != msg1)
                     {
-                        string[] strresources = { PublicClass.SystemName, ">无法同时安装或升级以下【", msg1, "】【", AccountName, "】这些账套版本已经不一致，你期待我怎么做。" };
-                        retstr = string.Concat(strresources);
+                        retstr = string.Concat(PublicClass.SystemName, ">无法同时安装或升级以下【", msg1, "】【", AccountName, "】这些账套版本已经不一致，你期待我怎么做。");
                     }
                     else
                     {
@@ -143,10 +139,9 @@ namespace ZenraRo.Views.Panel
                 string retstr = string.Empty;
                 // An error thrown by Start is shown through the default branch.
                 if (es.Error != null) ReturnValues = es.Error.Message;
-                string retValues = ReturnValues;
                 // Codes 0, 1, 2, 3 and 9 map to fixed messages. Any other string from Start is
                 // shown as-is.
-                switch (retValues)
+                switch (ReturnValues)
                 {
                     case "0":
                         retstr = "<" + PublicClass.SystemName + ">安装或升级提示：服务端验证文件下载失败，验证文件要求手动下载放到服务器端根目录上。";
@@ -168,7 +163,7 @@ namespace ZenraRo.Views.Panel
                         break;
                 }
 
-                MessageBoxResult result = MessageBox.Show(retstr, "提示", MessageBoxButton.OK, MessageBoxImage.Warning);
+                MessageBox.Show(retstr, "提示", MessageBoxButton.OK, MessageBoxImage.Warning);
 
             }; this.bgMeet.RunWorkerAsync();
         }
@@ -196,7 +191,7 @@ namespace ZenraRo.Views.Panel
                 else
                 {
                     // This is reached only when the grid has no account sets.
-                    MessageBoxResult result = MessageBox.Show("没有可以升级的账套，请从新进行账套注册！", "提示", MessageBoxButton.YesNo, MessageBoxImage.Warning);
+                    MessageBox.Show("没有可以升级的账套，请从新进行账套注册！", "提示", MessageBoxButton.YesNo, MessageBoxImage.Warning);
                 }
             }
         }

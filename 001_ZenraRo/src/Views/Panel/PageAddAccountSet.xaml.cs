@@ -149,7 +149,7 @@ namespace ZenraRo.Views.Panel
                         Sucess = ReturnValues;
                         break;
                 }
-                MessageBoxResult result = MessageBox.Show(Sucess, (string)Application.Current.Resources["Str_Message"], MessageBoxButton.OK, MessageBoxImage.Information);
+                MessageBox.Show(Sucess, (string)Application.Current.Resources["Str_Message"], MessageBoxButton.OK, MessageBoxImage.Information);
             };
             bgMeet.RunWorkerAsync();
         }
@@ -183,7 +183,7 @@ namespace ZenraRo.Views.Panel
                 System.Diagnostics.ProcessStartInfo GCYun = new System.Diagnostics.ProcessStartInfo("EXPLORER.EXE", "http://redirect.example/Api/Url?Flag=Encodeing&Url=" + URL);
                 GCYun.CreateNoWindow = true;
                 GCYun.UseShellExecute = true;
-                System.Diagnostics.Process pro = System.Diagnostics.Process.Start(GCYun);
+                System.Diagnostics.Process.Start(GCYun);
             }
             catch
             {
