@@ -59,7 +59,7 @@ namespace ZenraRo.Views.Panel
         }
 
         //处理当服务器上账套与数据库记录账套版本不一致操作
-        private void CheckAccountSetVersionAsync(bool IsOneClickUpgrade)
+        private void CheckAccountSetVersion(bool IsOneClickUpgrade)
         {
             DataTable dt = DAL.TbVerNo.GetData();
             WELRENIX.Install install = PublicClass.ReadInstallIni();
@@ -168,7 +168,7 @@ namespace ZenraRo.Views.Panel
             }; this.bgMeet.RunWorkerAsync();
         }
 
-        private void BtnOneClickUpgrade_ClickAsync(object sender, RoutedEventArgs e)
+        private void BtnOneClickUpgrade_Click(object sender, RoutedEventArgs e)
         {
             MessageBoxResult result1 = MessageBox.Show("你确认升级" + PublicClass.SystemName + "的账套版本", "提示", MessageBoxButton.YesNo, MessageBoxImage.Warning);
             if (result1 == MessageBoxResult.Yes)
@@ -185,7 +185,7 @@ namespace ZenraRo.Views.Panel
                         PublicClass.EditionName = t.editionname;
 
                         DBUtility.DbHelperSQL.connectionString = "Data Source=" + PublicClass.SqlServer + ";Initial Catalog=" + t.dbname + ";Persist Security Info=True;User ID=" + PublicClass.SqlUser + ";Password=" + PublicClass.SqlPwd + ";";
-                        CheckAccountSetVersionAsync(true);//为更新做预备工作//
+                        CheckAccountSetVersion(true);//为更新做预备工作//
                     }
                 }
                 else
@@ -262,7 +262,7 @@ namespace ZenraRo.Views.Panel
             PublicClass.SqlDbs = t.dbname;
             PublicClass.EditionName = t.editionname;
             DBUtility.DbHelperSQL.connectionString = PublicClass.GetConnectionString(t.dbname);
-            CheckAccountSetVersionAsync(false);
+            CheckAccountSetVersion(false);
         }
         #endregion
     }

@@ -27,10 +27,10 @@ namespace ZenraRo.Views.Window
         static WindowUpdate WinUpdate;
         private void Hyperlink_Click(object sender, RoutedEventArgs e)
         {
-            System.Diagnostics.Process App = new System.Diagnostics.Process();
-            App.StartInfo.FileName = "https://docs.example/#/note/6";
-            App.Start();
-            App.Dispose();
+            System.Diagnostics.Process process = new System.Diagnostics.Process();
+            process.StartInfo.FileName = "https://docs.example/#/note/6";
+            process.Start();
+            process.Dispose();
         }
 
         //检查更新
@@ -43,18 +43,18 @@ namespace ZenraRo.Views.Window
         //用户协议（评级指引）
         private void BtnUserAgreements_Click(object sender, RoutedEventArgs e)
         {
-            System.Diagnostics.Process App = new System.Diagnostics.Process();
+            System.Diagnostics.Process process = new System.Diagnostics.Process();
             try
             {
                 // Resolved under RunAddress, so the document must ship in its Others folder; the
                 // shell opens it with the associated program.
-                App.StartInfo.FileName = System.IO.Path.Combine(PublicClass.RunAddress, @"Others\用户协议（评级指引）.docx");
-                App.Start();
+                process.StartInfo.FileName = System.IO.Path.Combine(PublicClass.RunAddress, @"Others\用户协议（评级指引）.docx");
+                process.Start();
             }
             finally
             {
                 // Releases the process handle even when Start throws.
-                App.Dispose();
+                process.Dispose();
             }
         }
 
