@@ -100,8 +100,6 @@ namespace BLL.Interface
                 // so later keys are written onto that model.
                 dic = GetWorkBenchBTypeColligateModel(bpi, model);
 
-                BasePhoneInterface bpiNew = bpi;
-
                 GetBTypeAPARTotalObject gBLAPARTotal = new GetBTypeAPARTotalObject();
                 gBLAPARTotal.PersonId = model.personid;
                 // Access type comes from the super-user check for this company, person and
@@ -110,7 +108,7 @@ namespace BLL.Interface
                 gBLAPARTotal.CompanyId = model.CompanyId;
                 gBLAPARTotal.BTypeId = model.BTypeId;
 
-                dt = GraspBaseData.GetWorkBenchBTypeColligateData(bpiNew, gBLAPARTotal, sysdic._charDate.Chi972);
+                dt = GraspBaseData.GetWorkBenchBTypeColligateData(bpi, gBLAPARTotal, sysdic._charDate.Chi972);
 
 
                 // When the query returns no row, each count falls back to a fixed sysdic value
