@@ -22,18 +22,18 @@ namespace BLL.Interface
             // PageIndex is 1-based and must parse as an integer. Page 1 starts at 0, and if
             // NewPageSize were 20, page 3 would start at 40.
             int BeginIndex = (Convert.ToInt32(Model.PageIndex) - 1) * PageSize;
-            int cecn = 0;
-            string creator = "";
-            string zhanleixing = "";
-            // creator and zhanleixing are looked up only for the 拍摄现场 order type. Otherwise
+            int total = 0;
+            string hasRange = "";
+            string roleName = "";
+            // hasRange and roleName are looked up only for the 拍摄现场 order type. Otherwise
             // the response still carries both keys, with empty values.
             if (string.Equals(Model.OrderType, "拍摄现场"))
             {
-                creator = SQLlist.HasRange(BasePI, Model.AccessToken, Model.OrderType, Model.FSCompanyGUID, Model.MakeCompanyGUID, Model.KGICompanyGUID, Model.CustomerCompanyGUID);
-                zhanleixing = SQLlist.GetBelrator_Role_Name(BasePI, Model.AccessToken, Model.OrderType, Model.FSCompanyGUID, Model.MakeCompanyGUID, Model.KGICompanyGUID, Model.CustomerCompanyGUID);
+                hasRange = SQLlist.HasRange(BasePI, Model.AccessToken, Model.OrderType, Model.FSCompanyGUID, Model.MakeCompanyGUID, Model.KGICompanyGUID, Model.CustomerCompanyGUID);
+                roleName = SQLlist.GetBelrator_Role_Name(BasePI, Model.AccessToken, Model.OrderType, Model.FSCompanyGUID, Model.MakeCompanyGUID, Model.KGICompanyGUID, Model.CustomerCompanyGUID);
             }
-            // cecn is passed by ref and filled by the paging query.
-            System.Data.DataTable dtP = SQLlist.GetPhotoDTPage(BasePI, Model, ref cecn, PageSize, BeginIndex);
+            // total is passed by ref and filled by the paging query.
+            System.Data.DataTable dtP = SQLlist.GetPhotoDTPage(BasePI, Model, ref total, PageSize, BeginIndex);
 
 
 
@@ -71,8 +71,8 @@ namespace BLL.Interface
             }
 
             // The AccessToken key carries the scope from HasRange, not the caller's token.
-            HashObjectHelper.AddProperty(R, "AccessToken", creator);
-            HashObjectHelper.AddProperty(R, "myghksp", zhanleixing);
+            HashObjectHelper.AddProperty(R, "AccessToken", hasRange);
+            HashObjectHelper.AddProperty(R, "myghksp", roleName);
             HashObjectHelper.AddProperty(R, "permissionthephoto", HoList);
             
             return SQLlist.GetHashObjcet_Succeed(HashObjectHelper.NewHashObject, "拍摄现场", "", "", R);
