@@ -51,7 +51,7 @@ namespace DBUtility.PhoneInterface
         {
             string sql = string.Format("SELECT * FROM M_BTypeExtendInfo WHERE BTypeRecID={0}", BTypeRecID);
             DataTable tb = SqlHelper.ExecuteDataset(string.Format(CommonData.DBCon, DbName), sql).Tables[0];
-            int count = Convert.ToInt32(tb.Rows.Count);
+            int count = tb.Rows.Count;
             if (count > 0)
             {
                 sql = string.Format(@"

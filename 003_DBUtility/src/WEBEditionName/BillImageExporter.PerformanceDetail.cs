@@ -288,32 +288,32 @@ namespace DBUtility.WEBEditionName
                             break;
                         case GameKind.Keno:
 
-                            if ((bool)(((int)Item.WinOrLoss == (int)WinOrLoss.Win && (int)Item.LotteryStatus == (int)LotteryStatus.Winning) ||
-                    ((int)Item.LotteryStatus == (int)LotteryStatus.Open && (int)Item.LotteryStatus == (int)LotteryStatus.Winning)))
+                            if (((int)Item.WinOrLoss == (int)WinOrLoss.Win && (int)Item.LotteryStatus == (int)LotteryStatus.Winning) ||
+                    ((int)Item.LotteryStatus == (int)LotteryStatus.Open && (int)Item.LotteryStatus == (int)LotteryStatus.Winning))
                             {
                                 Item.WinLoss = Item.Result;
                             }
-                            else if ((bool)(((int)Item.WinOrLoss == (int)WinOrLoss.BanBan && (int)Item.LotteryStatus == (int)LotteryStatus.Winning) ||
-    ((int)Item.LotteryStatus == (int)LotteryStatus.Open && (int)Item.LotteryStatus == (int)LotteryStatus.Winning)))
+                            else if (((int)Item.WinOrLoss == (int)WinOrLoss.BanBan && (int)Item.LotteryStatus == (int)LotteryStatus.Winning) ||
+    ((int)Item.LotteryStatus == (int)LotteryStatus.Open && (int)Item.LotteryStatus == (int)LotteryStatus.Winning))
                             {
                                 Item.WinLoss = "和";
                             }
                             break;
                         case GameKind.Chess:
-                            if ((bool)(((int)Item.WinOrLoss == (int)WinOrLoss.Win && (int)Item.LotteryStatus == (int)LotteryStatus.Winning) ||
-        ((int)Item.LotteryStatus == (int)LotteryStatus.Open && (int)Item.LotteryStatus == (int)LotteryStatus.Winning)))
+                            if (((int)Item.WinOrLoss == (int)WinOrLoss.Win && (int)Item.LotteryStatus == (int)LotteryStatus.Winning) ||
+        ((int)Item.LotteryStatus == (int)LotteryStatus.Open && (int)Item.LotteryStatus == (int)LotteryStatus.Winning))
                             {
                                 Item.WinLoss = Item.Result;
                             }
-                            else if ((bool)(((int)Item.WinOrLoss == (int)WinOrLoss.BanBan && (int)Item.LotteryStatus == (int)LotteryStatus.Winning) ||
-    ((int)Item.LotteryStatus == (int)LotteryStatus.Open && (int)Item.LotteryStatus == (int)LotteryStatus.Winning)))
+                            else if (((int)Item.WinOrLoss == (int)WinOrLoss.BanBan && (int)Item.LotteryStatus == (int)LotteryStatus.Winning) ||
+    ((int)Item.LotteryStatus == (int)LotteryStatus.Open && (int)Item.LotteryStatus == (int)LotteryStatus.Winning))
                             {
                                 Item.WinLoss = "和";
                             }
                             break;
                         case GameKind.CaiPiao:
-                            if ((bool)(((int)Item.WinOrLoss == 1 && (int)Item.LotteryStatus == 1) ||
-                                ((int)Item.LotteryStatus == 2 && (int)Item.LotteryStatus == 1)))
+                            if (((int)Item.WinOrLoss == (int)WinOrLoss.Win && (int)Item.LotteryStatus == (int)LotteryStatus.Winning) ||
+                                ((int)Item.LotteryStatus == (int)LotteryStatus.Open && (int)Item.LotteryStatus == (int)LotteryStatus.Winning))
                                 Item.WinLoss = Item.Result;
                             else
                             {
@@ -324,8 +324,8 @@ namespace DBUtility.WEBEditionName
 
                             break;
                         case GameKind.ZhenRen:
-                            if ((bool)(((int)Item.WinOrLoss == 1 && (int)Item.LotteryStatus == 1) ||
-                                ((int)Item.LotteryStatus == 2 && (int)Item.LotteryStatus == 1)))
+                            if (((int)Item.WinOrLoss == (int)WinOrLoss.Win && (int)Item.LotteryStatus == (int)LotteryStatus.Winning) ||
+                                ((int)Item.LotteryStatus == (int)LotteryStatus.Open && (int)Item.LotteryStatus == (int)LotteryStatus.Winning))
                                 Item.WinLoss = Item.Result;
                             else
                             {
@@ -335,8 +335,8 @@ namespace DBUtility.WEBEditionName
                             }
                             break;
                         case GameKind.QiPai:
-                            if ((bool)(((int)Item.WinOrLoss == 1 && (int)Item.LotteryStatus == 1) ||
-                                ((int)Item.LotteryStatus == 2 && (int)Item.LotteryStatus == 1)))
+                            if (((int)Item.WinOrLoss == (int)WinOrLoss.Win && (int)Item.LotteryStatus == (int)LotteryStatus.Winning) ||
+                                ((int)Item.LotteryStatus == (int)LotteryStatus.Open && (int)Item.LotteryStatus == (int)LotteryStatus.Winning))
                                 Item.WinLoss = Item.Result;
                             else
                             {
@@ -346,8 +346,8 @@ namespace DBUtility.WEBEditionName
                             }
                             break;
                         case GameKind.Slot:
-                            if ((bool)(((int)Item.WinOrLoss == 1 && (int)Item.LotteryStatus == 1) ||
-                                ((int)Item.LotteryStatus == 2 && (int)Item.LotteryStatus == 1)))
+                            if (((int)Item.WinOrLoss == (int)WinOrLoss.Win && (int)Item.LotteryStatus == (int)LotteryStatus.Winning) ||
+                                ((int)Item.LotteryStatus == (int)LotteryStatus.Open && (int)Item.LotteryStatus == (int)LotteryStatus.Winning))
                                 Item.WinLoss = Item.Result;
                             else
                             {
