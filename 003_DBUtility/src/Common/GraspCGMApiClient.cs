@@ -39,18 +39,18 @@ namespace DBUtility.Common
                     // With no edit, the builder stays empty and this batch is skipped.
                     if (strExistSql.Length > 0)
                     {
-                        int num = db.ExecuteNonQuery(CommandType.Text, strExistSql.ToString(), new { @PBillNumberID = BillNumberID, @PBillType = VchCode, @PYWClass = BillTypeID, @PEditBillID = EditBillID }, null, null, null);
+                        db.ExecuteNonQuery(CommandType.Text, strExistSql.ToString(), new { @PBillNumberID = BillNumberID, @PBillType = VchCode, @PYWClass = BillTypeID, @PEditBillID = EditBillID }, null, null, null);
                     }
 
                     // The table name is always one of two fixed literals, so the interpolated
                     // query text never takes caller input.
                     string TableName = "viw_BelratorXiaoShouBody";
                     if (IsKHTBill == true) TableName = "viw_BelratorXiaoShouBody_KHT";
-                    int numb = db.ExecuteNonQuery(CommandType.Text, $@"delete from {TableName} where 单据编号ID=@PBillNumberID and 单据代码=@PBillType", new { @PBillNumberID = BillNumberID, @PBillType = BillTypeID }, null, null);
+                    db.ExecuteNonQuery(CommandType.Text, $@"delete from {TableName} where 单据编号ID=@PBillNumberID and 单据代码=@PBillType", new { @PBillNumberID = BillNumberID, @PBillType = BillTypeID }, null, null);
 
                     if (IsKHTBill == true)
                     {
-                        int numinf = db.ExecuteNonQuery(CommandType.Text, @"delete from viw_BelratorBody_Inf where 单据编号ID=@PBillNumberID and 收发标志=@in_or_out and 单据类型=@BillType ",
+                        db.ExecuteNonQuery(CommandType.Text, @"delete from viw_BelratorBody_Inf where 单据编号ID=@PBillNumberID and 收发标志=@in_or_out and 单据类型=@BillType ",
                            new { @PBillNumberID = BillNumberID, @BillDate = BillDate, @BillType = BTypeRecID }, null, null);
                     }
                     db.Commit();

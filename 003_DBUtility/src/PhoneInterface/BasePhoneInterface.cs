@@ -81,7 +81,7 @@ namespace DBUtility.PhoneInterface
                 // against that department's database.
                 using (DBUtility.DbContext DB = DBUtilityInstance.GetRuntimeInstance().GetDbContext(back.DepNoID))
                 {
-                    int result = DB.Execute(sql, new { comment = back.data.comment, billid = back.data.billid });
+                    DB.Execute(sql, new { comment = back.data.comment, billid = back.data.billid });
                 }
             }
             catch (Exception ex)

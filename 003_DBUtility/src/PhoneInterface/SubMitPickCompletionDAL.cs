@@ -111,7 +111,6 @@ namespace DBUtility.PhoneInterface
         /// <returns></returns>
         public DataTable GetListvirtualData(string virtualname)
         {
-            DataTable dt = new DataTable();
             // ITCode is always returned as an empty string. EnterDate is the server's current time
             // in style 120, "yyyy-mm-dd hh:mi:ss", not a stored value.
             var sql = @"Select ZTCode,ZTName,LBCode As PathNumber,LBName As PathName," +
@@ -119,8 +118,7 @@ namespace DBUtility.PhoneInterface
                 "WITH(NOLOCK) WHERE LBName=@LBName";
             SqlDbParameters sqlParam = new SqlDbParameters();
             sqlParam.Add("@LBName", virtualname);
-            dt = SqlHelper.ExecuteTable(SqlHelper.cnctStrPdaClient, CommandType.Text, sql, sqlParam);
-            return dt;
+            return SqlHelper.ExecuteTable(SqlHelper.cnctStrPdaClient, CommandType.Text, sql, sqlParam);
         }
         /// <summary>
         /// 获取账套
@@ -128,12 +126,10 @@ namespace DBUtility.PhoneInterface
         /// <returns></returns>
         public DataTable GetListData()
         {
-            DataTable dt = new DataTable();
             var sql = @"Select ZTCode,ZTName,LBCode As PathNumber,LBName As PathName" +
                 ",CONVERT(NVARCHAR(50),GETDATE(),120) As EnterDate,'' As ITCode From dbo.WsMLB " +
                 "WITH(NOLOCK) ";
-            dt = SqlHelper.ExecuteTable(SqlHelper.cnctStrPdaClient, CommandType.Text, sql);
-            return dt;
+            return SqlHelper.ExecuteTable(SqlHelper.cnctStrPdaClient, CommandType.Text, sql);
         }
 
 

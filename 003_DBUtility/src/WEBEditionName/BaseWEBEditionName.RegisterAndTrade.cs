@@ -130,8 +130,7 @@ namespace DBUtility.WEBEditionName
         public DataTable GetIndustryType(string DBName)
         {
             string sql = "select * from IndustryTypeName order by type";
-            DataTable dt = DbHelperSQLite.CreateDBHelperSQLite().Getdt(DbHelperSQLite.CreateDBHelperSQLite().MyConnnectStr(DBName), sql);
-            return dt;
+            return DbHelperSQLite.CreateDBHelperSQLite().Getdt(DbHelperSQLite.CreateDBHelperSQLite().MyConnnectStr(DBName), sql);
         }
         #endregion
         #region 删除贸易类型

@@ -19,14 +19,12 @@ namespace DBUtility.WEBEditionName
             DbContext DC = new DbContext(DbContext.DBCenter, DBName);
             try
             {
-                object oInCarLoadBillID = CarLoadBillID;
                 // The schema name comes from a constant, so formatting it in is fixed text; the
                 // bill id stays a bound parameter (:CarLoadBillID) and is never spliced into the
                 // SQL.
                 string sSql = string.Format("select distinct Sourcebillid from {0}.csmcarloadbilldm where CarLoadBillID=:CarLoadBillID", CommonConst.SHARE_DATABASE);
                 int? cmdTimeout = null;
-                cmdTimeout = null;
-                return DC.ExecuteTable(sSql, oInCarLoadBillID, null, cmdTimeout, CommandType.Text);
+                return DC.ExecuteTable(sSql, CarLoadBillID, null, cmdTimeout, CommandType.Text);
             }
             finally
             {

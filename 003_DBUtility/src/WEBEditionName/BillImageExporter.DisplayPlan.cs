@@ -22,8 +22,7 @@ namespace DBUtility.WEBEditionName
                 parmDisplayBillID = db1.CreateInParameter(EnterPlanConst.PARMDISPLAYBILLID_NAME, EnterPlanConst.PARMDISPLAYBILLID_DBTYPE, EnterPlanConst.PARMDISPLAYBILLID_SIZE, DisplayBillID);
                 strSql = Constant.strSelectSql + _joinTableAndWhere;
 
-                System.Nullable
-                 <int> timeout = new Nullable<Int32>();
+                int? timeout = null;
                 dataTable = db1.ExecuteDataTable(strSql, parmDisplayBillID, null, timeout, CommandType.Text);
                 return dataTable;
             }            
@@ -31,8 +30,7 @@ namespace DBUtility.WEBEditionName
             {
                 if (db1 != null)
                 {
-                    try { }
-                    finally { db1.Dispose(); }
+                    db1.Dispose();
                 }
             }
         }
@@ -42,8 +40,7 @@ namespace DBUtility.WEBEditionName
             DataTable dt = new DataTable();
             string strSql = String.Empty;
             DbContext db1 = Provider.CreateDbFactory(PersonalDbFactory.Create(), dBName);
-            System.Nullable
-                 <int> timeout = new Nullable<Int32>();
+            int? timeout = null;
             try
             {
                 strSql = Constant.strSelectSqlWithBillId + agreementBillID.Replace("'", "''").Replace("|", ",") + Constant.strBillIdListEnd + _joinTableAndWhere;
@@ -54,8 +51,7 @@ namespace DBUtility.WEBEditionName
             {
                 if (db1 != null)
                 {
-                    try { }
-                    finally { db1.Dispose(); }
+                    db1.Dispose();
                 }
             }
             return dt;

@@ -25,7 +25,7 @@ namespace DBUtility.WEBEditionName
         public static void UpdateBtypeUpdateTag(string DbName,string typeid)
         {
             string strsql = new CommBankURSysNumInfo().UpdateBtypeUpdateTagSQL(typeid);
-            int count = ConYDT.ExecSql(new CommBankSysNumInfo().ConstructConnectString(DbName), strsql);
+            ConYDT.ExecSql(new CommBankSysNumInfo().ConstructConnectString(DbName), strsql);
         }
         private static string EscapeSqlText(string value)
         {

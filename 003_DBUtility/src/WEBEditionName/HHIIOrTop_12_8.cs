@@ -32,7 +32,7 @@ namespace DBUtility.WEBEditionName
         {
             string sql = ("update btype set UpdateTag=1  where ID='"
                           + (DBUtility.DbHelperSQLite.CheckSQLInjection(typeid) ?? "").Replace("'", "''") + "'");
-            int num = DBUtility.DbHelperSQLite.ExecuteNonQueryNotMax(sql,DbName);
+            DBUtility.DbHelperSQLite.ExecuteNonQueryNotMax(sql,DbName);
         }
     }
 }

@@ -17,7 +17,7 @@ namespace DBUtility.WEBEditionName
             // UpdateTag=1; quotes are doubled for the literal.
             string safeTypeId = (typeid ?? string.Empty).Replace("'", "''");
             string sqlStr = "Update t_Type set UpdateTag=1 where fullname like '%" + safeTypeId + "%'";
-            int i = SqlHelper.ExecuteSql(GetCommandType(DbName), sqlStr);
+            SqlHelper.ExecuteSql(GetCommandType(DbName), sqlStr);
         }
     }
 }
