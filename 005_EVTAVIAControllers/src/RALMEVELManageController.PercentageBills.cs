@@ -144,14 +144,12 @@ namespace EVTAVIA.Controllers
                     },
                 });
 
-                var ListParam = ListDapperCommandInfoParam;
-
                 using (DbContext dbHelper = DbContext.OpenConnection(As.DBType.IxroRix, ControllerContext))
                 {
                     try
                     {
                         IDbTransaction transaction = dbHelper.BeginTransaction();
-                        int num = dbHelper.ExecuteUseTran(ListParam, transaction);
+                        dbHelper.ExecuteUseTran(ListDapperCommandInfoParam, transaction);
                         webResResult.Success("删除成功！");
                         dbHelper.Commit();
                     }

@@ -50,8 +50,7 @@ namespace EVTAVIA.Controllers
                 // The checked cast throws OverflowException for files over int.MaxValue bytes
                 // rather than allocating a truncated buffer.
                 byte[] array = new byte[checked((int)this.Stream.Length)];
-                int count = this.Stream.Read(array, 0, array.Length);
-                WLTManageController controller = this.Owner;
+                this.Stream.Read(array, 0, array.Length);
                 string[] parts = new string[7];
                 parts[0] = file.Name;
                 parts[1] = MessageCatalog.GetString(80129);
@@ -64,7 +63,7 @@ namespace EVTAVIA.Controllers
                 // cleaned file name ending in the running Num, keeping the source file's
                 // extension. With Num at 3, two images sharing name and code still get different
                 // entry names.
-                this.entry = new ZipEntry(string.Concat(controller.CleanFileName(string.Concat(parts)), MessageCatalog.GetString(60103), this.Owner.CleanFileName(string.Concat(file.Name, file.Code, MessageCatalog.GetString(80129), this.Num.ToString())), Path.GetExtension(Path.Combine(this.Owner.GetMapPath(), file.ImagePath))));
+                this.entry = new ZipEntry(string.Concat(this.Owner.CleanFileName(string.Concat(parts)), MessageCatalog.GetString(60103), this.Owner.CleanFileName(string.Concat(file.Name, file.Code, MessageCatalog.GetString(80129), this.Num.ToString())), Path.GetExtension(Path.Combine(this.Owner.GetMapPath(), file.ImagePath))));
                 this.entry.DateTime = DateTime.Now;
                 // Size and Crc are set before PutNextEntry so the entry header carries them; they
                 // must match the bytes written below or the archive fails verification.
@@ -108,7 +107,6 @@ namespace EVTAVIA.Controllers
 
             internal void MapPlanData(BaseWEBEditionName.PTypePlanData x)
             {
-                List<WLTManageController.PTypePlanClassData> list = this.data;
                 WLTManageController.PTypePlanClassData data = new WLTManageController.PTypePlanClassData {
                     PTypeFirstName = x.PTypeFirstName,
                     PTypeSecondName = x.PTypeSecondName,
@@ -135,7 +133,7 @@ namespace EVTAVIA.Controllers
                     PTypeSecondName_CityPlan = x.PTypeSecondName_CityPlan,
                     PTypeThirdName_CityPlan = x.PTypeThirdName_CityPlan
                 };
-                list.Add(data);
+                this.data.Add(data);
             }
         }
     }
