@@ -6,8 +6,7 @@ using ClassLibraryMD;
 namespace WELRENIX
 {
     /// <summary>
-    /// Despite the file name, this class is HistoricalVersion80; it builds and runs the
-    /// table-structure update script.
+    /// Builds and runs the table-structure update script.
     /// </summary>
     class HistoricalVersion80
     {
@@ -81,13 +80,11 @@ namespace WELRENIX
             }
             catch (Exception ex)
             {
-                var title = Install.GetRandomName(25434);
-                var msg = new string[] { ex.ToString() };
-                Tool.NewLog(title, msg);
+                Tool.NewLog(Install.GetRandomName(25434), new string[] { ex.ToString() });
                 return false;
             }
             // A failed script is logged by the catch block and returns false.
-            return 1 > 0;
+            return true;
         }
     }
 }
