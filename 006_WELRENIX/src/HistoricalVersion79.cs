@@ -97,7 +97,7 @@ namespace WELRENIX
             // TableCoin runs before anything in this method and outside the try, so an exception
             // from it is not reported through ShowLoadInfoEvent and reaches the caller. Its result
             // is not used.
-            bool TableCoin = HistoricalVersion73.TableCoin(this, EditionName);
+            HistoricalVersion73.TableCoin(this, EditionName);
 
             #region 数据表数据
             try
@@ -216,7 +216,7 @@ namespace WELRENIX
                 // TableChuData runs only after the restore batch has executed without throwing; if
                 // ExecSqlTran throws, control jumps to the catch and this step is skipped. Its
                 // result is not used.
-                bool TableChuData = HistoricalVersion73.TableChuData(this);
+                HistoricalVersion73.TableChuData(this);
             }
             catch (Exception ex)
             {

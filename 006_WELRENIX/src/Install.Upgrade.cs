@@ -19,9 +19,9 @@ namespace WELRENIX
 
             //开始获取所有的SQL语句
             var wltdecrsql = new StringBuilder();
-            var _strSQL21023 = wltdecrsql.Append("select xm.MYFLAG,xm.YKFLAG,xm.YONGH||' '||xm.XINGM as yhmc,xm.FENGS,jk.MENGC as fengsname from  SJ_YONGHJB xm,SJ_FENGSBZ jk where xm.FENGS=jk.ID and xm.deleteflag=0 ;");
-            var _strSQL21191 = wltdecrsql.Append("select PROPERTYNAME as ckey,PROPERTYVALUE as cvalue from ZENRAROCONFIG;");
-            var _strSQL21214 = wltdecrsql.Append("delete from REQLAYOUTPANNELDATA where delete_flag=1;");
+            wltdecrsql.Append("select xm.MYFLAG,xm.YKFLAG,xm.YONGH||' '||xm.XINGM as yhmc,xm.FENGS,jk.MENGC as fengsname from  SJ_YONGHJB xm,SJ_FENGSBZ jk where xm.FENGS=jk.ID and xm.deleteflag=0 ;");
+            wltdecrsql.Append("select PROPERTYNAME as ckey,PROPERTYVALUE as cvalue from ZENRAROCONFIG;");
+            wltdecrsql.Append("delete from REQLAYOUTPANNELDATA where delete_flag=1;");
             _retMD._InfoData = wltdecrsql.ToString();
 
             return _retMD;
@@ -92,7 +92,7 @@ namespace WELRENIX
                 if(_NowExeVersion <= 76)
                 {
                     var hv76 = new HistoricalVersion76();
-                    var _rMD = hv76.Upgrade76(SqlDbs , EditionName , SerVer , SerEdition, CopyRightShow, _NowExeVersion);
+                    hv76.Upgrade76(SqlDbs , EditionName , SerVer , SerEdition, CopyRightShow, _NowExeVersion);
                 }
                 //20220902升级版本结束
 
@@ -100,7 +100,7 @@ namespace WELRENIX
                 if (_NowExeVersion <= 77)
                 {
                     var hv77 = new HistoricalVersion77();
-                    var _rMD = hv77.Upgrade77(EditionName);
+                    hv77.Upgrade77(EditionName);
                 }
                 //20221021升级版本结束
 
@@ -108,7 +108,7 @@ namespace WELRENIX
                 if (_NowExeVersion <= 78)
                 {
                     var hv78 = new HistoricalVersion78();
-                    var _rMD = hv78.Upgrade78(EditionName , _NowExeVersion);
+                    hv78.Upgrade78(EditionName , _NowExeVersion);
                 }
                 //20221028升级版本结束
 
@@ -124,25 +124,25 @@ namespace WELRENIX
                 if (_NowExeVersion <= 80)
                 { 
                     var hv80 = new HistoricalVersion80();
-                    var _rMD = hv80.TableStructure();
+                    hv80.TableStructure();
                 }
                 //20221107升级版本结束
 
                 var xmlRevert = CreateInterfaceFactory.CreateInterface(EditionName);
                 if (!VersionOld.ObjectNull())
                 {
-                    var _rMD = xmlRevert.UpgradeSuccessReLoad(); //重新加载预警和报表数据，导致卡顿
+                    xmlRevert.UpgradeSuccessReLoad(); //重新加载预警和报表数据，导致卡顿
                 }
 
                 if (EditionName.Right(3) == "773")
                 {
-                    var i = DataProvider.CreateInterface().DoOrder(PubInfoList.GetSQLScript("MDPP_DB_9"));
+                    DataProvider.CreateInterface().DoOrder(PubInfoList.GetSQLScript("MDPP_DB_9"));
                 }
                 else
                 {
-                    var i = DataProvider.CreateInterface().DoOrder(PubInfoList.GetSQLScript("MDPP_DB_51"));
+                    DataProvider.CreateInterface().DoOrder(PubInfoList.GetSQLScript("MDPP_DB_51"));
                 }
-                var y = DataProvider.CreateInterface().DoOrder(PubInfoList.GetSQLScript("MDPP_DB_173"));
+                DataProvider.CreateInterface().DoOrder(PubInfoList.GetSQLScript("MDPP_DB_173"));
             }
             catch (Exception ex)
             {

@@ -9,23 +9,22 @@ namespace WELRENIX
     {
         public bool PresetData(string EditionName)
         {
-            bool createTableResult = true;
             // Every statement below is appended to this one builder, so the order of the appends
             // is the order in which the statements run in the single batch at the end.
             StringBuilder ScriptStrBuilder = HelpDAL.GetScriptStrBuilder();
             // Id '10000' is the account later rows point back to. UserGroupMap.UserId,
             // RCPowers.UserId, Resource.BelongUserId and several OpUserId values all use it.
-            StringBuilder Users = HelpDAL.AppendScriptStrBuilder(ScriptStrBuilder, @"		INSERT INTO [Users](Id,LoginName,Password,Name,ETSource,Position,Dept,ExtRight,
+            HelpDAL.AppendScriptStrBuilder(ScriptStrBuilder, @"		INSERT INTO [Users](Id,LoginName,Password,Name,ETSource,Position,Dept,ExtRight,
 									    DelFlag,DataSource,OpUserId,OpLastDateTime)
 									    VALUES('10000','Supervisor','<ADMIN_PASSWORD>','系统管理员',0,0,0,-1024
 									    ,0,0,0,'2009-01-01 00:00:00')");
-            StringBuilder LinkmanAddress = HelpDAL.AppendScriptStrBuilder(ScriptStrBuilder, @"		--联系人地址表
+            HelpDAL.AppendScriptStrBuilder(ScriptStrBuilder, @"		--联系人地址表
 										    INSERT INTO [LinkmanAddress](PartnerCode,Address,OpUserId,OpLastDateTime)
 										    VALUES('Core','无','10000','2009-01-01 00:00:00')");
             // Code 'Core' is the organisation key reused by LinkmanAddress.PartnerCode,
             // UserGroupMap.OrgCode and Resource.OrgId/BelongOrgId. Changing it here means changing
             // it in all of those rows.
-            StringBuilder Organization = HelpDAL.AppendScriptStrBuilder(ScriptStrBuilder, @"		--机构表
+            HelpDAL.AppendScriptStrBuilder(ScriptStrBuilder, @"		--机构表
 										    INSERT INTO [Organization](Code,Name,SubName,ETSource,Address,READTYPE,HLEVEL,GROUPFLAG,
 										    DBSID,RGROUP,HGROUP,COMPUTERID,DATAPUBLISHAPPLY,EDITPAREA,SMARTSOUL,PROMAPPLY,
 													    CAPITALLEVEL,READPAERA,TUTOR,VPN,DATATRANSMODE,USCCSOURCE,HALL,DOWNURI,
@@ -35,11 +34,11 @@ namespace WELRENIX
 									     '1,501-wlthack','','0表示无数据','0','0','0','100001','2009-01-01 00:00:00')");
             // The row links user '10000' to group '0' within organisation 'Core', so it depends on
             // the Users and Organization rows inserted above it in this batch.
-            StringBuilder UserGroupMap = HelpDAL.AppendScriptStrBuilder(ScriptStrBuilder, @"--用户组映射
+            HelpDAL.AppendScriptStrBuilder(ScriptStrBuilder, @"--用户组映射
 												    INSERT INTO [UserGroupMap](UserId,GroupId,OrgCode,Flag,OrgDeptLinkGuid,IsMain,OpUserId,
 												    OpLastDateTime)
 												    VALUES('10000','0','Core',1,NULL,'','10000','2009-01-01 00:00:00')");
-            StringBuilder Information = HelpDAL.AppendScriptStrBuilder(ScriptStrBuilder, @"--信息管理
+            HelpDAL.AppendScriptStrBuilder(ScriptStrBuilder, @"--信息管理
 										    INSERT INTO [Information](GUId,InfoType,InTime,ImpUrgLvl,Title,Content,FileName,FilePath,DataCode,
 										    UpdateTime,OpUserId,OpLastDateTime,UpdateTimeTmp)
 										    VALUES(newid(),'大事','2009-01-01 00:00:00','0','环网管理平台使用','<div>环网管理平台使用说明。</div>',
@@ -48,7 +47,7 @@ namespace WELRENIX
             // BoxID values such as 'A6600-1' and 'A9407-1' are the names that Fiber and Sdh use in
             // SrcBoxID, DestBoxID and the vector lists. The chassis rows are appended before those
             // tables for that reason.
-            StringBuilder Box = HelpDAL.AppendScriptStrBuilder(ScriptStrBuilder, @"--机箱表
+            HelpDAL.AppendScriptStrBuilder(ScriptStrBuilder, @"--机箱表
 									    INSERT INTO [Box](BoxID,BoxName,IPAddr,Telnet,WebAccess,AccessIP,AccessPort,BoxVender,BoxModel,
 									    BoxType,CompoSlotNum,AttribSlotNum,PowerSlotNum,ManageSlotNum,MonitorSlotNum,SelfPort,SuperBoxID,
 									    OpUserID,OpLastDataTime) 
@@ -68,7 +67,7 @@ namespace WELRENIX
 									    2,0,2,350,16,'0','100001','2009-01-01 00:00:00'),
 									    ('A9407-1','主机房','127.0.0.1','0','0','127.0.0.1','5432','华为','S9303','机架式',4,
 									    2,0,2,350,16,'0','100001','2009-01-01 00:00:00')");
-            StringBuilder WServer = HelpDAL.AppendScriptStrBuilder(ScriptStrBuilder, @"--WServer表
+            HelpDAL.AppendScriptStrBuilder(ScriptStrBuilder, @"--WServer表
 									    INSERT INTO [WServer](WSID,WServerIP,WServerPort,CurrLogin,AverLogin,MinLogin,MaxLogin,OpLastTime,
 									    DataSource,OpUserID,OpLastDataTime)
 									    VALUES('WServer','127.0.0.1','8080','0','0','0','0','2009-01-01 00:00:00','0','100001','2009-01-01 00:00:00')");
@@ -77,7 +76,7 @@ namespace WELRENIX
             // For example, 'A9407-1,1,1#A6606-2,8,15' is two hops: box A9407-1 slot 1 port 1, then
             // box A6606-2 slot 8 port 15. BaseFiberPortID joins the same three parts with '-', as
             // in 'A6600-3-11-1'.
-            StringBuilder Fiber = HelpDAL.AppendScriptStrBuilder(ScriptStrBuilder, @"--	光纤表
+            HelpDAL.AppendScriptStrBuilder(ScriptStrBuilder, @"--	光纤表
 				INSERT INTO [Fiber](FiberID, FiberName,	FiberType,	Footstep,	Purpose,	PrimaryUser,	Wavelength,	Parameter,	
 					FiberCode,	FiberNum,	SrcBoxID,	SrcSlotID,	SrcPortID,	DestBoxID,	DestSlotID,	
 					DestPortID,	VectorBoxList,	VectorSlotList,	VectorPortList,	BaseFiberPortID,	BaseFiberNode,	BaseFiberPort,	
@@ -154,7 +153,7 @@ namespace WELRENIX
             // VectorBoxList here uses the same '#'-separated "box,slot,port" hops as Fiber. For
             // example, 'A9407-1,4,1#A9407-1,5,7#A9407-1,1,5' is three hops through box A9407-1.
             // VectorSlotList and VectorPortList are comma lists, such as '11,1,13' and 'AM1,1,25'.
-            StringBuilder Sdh = HelpDAL.AppendScriptStrBuilder(ScriptStrBuilder, @"--	SDH通道表
+            HelpDAL.AppendScriptStrBuilder(ScriptStrBuilder, @"--	SDH通道表
 					INSERT INTO [Sdh](SdhID,SdhName,FootStep,Level,AMID,FiberSys,Direction,SrcBoxID,SrcSlotID,SrcPortID,DestBoxID,DestSlotID,DestPortID,
 					VectorBoxList,VectorSlotList,VectorPortList,BaseSdhID,BusinessType,BusinessNum,CIR,CBS,EIR,EBS,RequestBW,OpUserID,OpLastDataTime) 
 						
@@ -319,7 +318,7 @@ namespace WELRENIX
 
             // The row with ResId '099' carries the Wizard value 'InterspedentVUWizard'. It is the
             // row whose ViewType the sightseeing branch sets.
-            StringBuilder Resource = HelpDAL.AppendScriptStrBuilder(ScriptStrBuilder, @"--
+            HelpDAL.AppendScriptStrBuilder(ScriptStrBuilder, @"--
 				INSERT INTO [Resource](ResId, ResType, OrgId, ResName, Summary, AddinId, NId, RootUrl, BusUrl, BusParam, BusPageAction, 
 				Wizard, Template, CreateTime, Sn, PId, ViewType, ImageMiddle, ImageBig, OpGrade, BelongOrgId, VisitControl, 
 				BelongUserId, OpUserId, OpLastDateTime)
@@ -331,17 +330,17 @@ namespace WELRENIX
 				 '','','0','Core','0','10000','100001','2012-12-12 16:23:57')
 ");
 
-            StringBuilder SystemMenus = HelpDAL.AppendScriptStrBuilder(ScriptStrBuilder, @"--系统菜单表
+            HelpDAL.AppendScriptStrBuilder(ScriptStrBuilder, @"--系统菜单表
 					INSERT INTO [SystemMenus](MenuId,MenuName,PMenuId,GroupId,LinkURL,Notes,DataSource,OpUserId,OpLastDateTime) VALUES
 											('SNMPDiagnosis','诊断','SNetworkManagement','0','Common/CommonDiagnosis',
 											'SNMPDiagnosis','0','10002','2012-11-21 14:49:23')");
             // RCId 'INFO' is the key that RCPowers refers to below, so this row is appended first.
-            StringBuilder RightControlItems = HelpDAL.AppendScriptStrBuilder(ScriptStrBuilder, @"--权限控制项
+            HelpDAL.AppendScriptStrBuilder(ScriptStrBuilder, @"--权限控制项
 				INSERT INTO [RightControlItems](RCId, ItemType, ItemName, PCId, SCId, SV, OpUserId, OpLastDateTime)
 				VALUES	('INFO','2','信息管理','NULL','NULL','int','10000','2009-01-01 00:00:00')");
 
             // The grant gives user '10000' OpRight '1' on the 'INFO' item defined just above.
-            StringBuilder RCPowers = HelpDAL.AppendScriptStrBuilder(ScriptStrBuilder, @"--授权
+            HelpDAL.AppendScriptStrBuilder(ScriptStrBuilder, @"--授权
 										INSERT INTO [RCPowers](UserId,RCId,OpRight,OpUserId,OpLastDateTime)
 										VALUES('10000','INFO','1','10000','2009-01-01 00:00:00')");
             // Trim lets an edition name with leading or trailing spaces still match. Equals on
@@ -360,16 +359,15 @@ namespace WELRENIX
                 // to "1" or "2". With "2" the statement becomes UPDATE [Resource] SET ViewType='2'
                 // WHERE ResId='099'. It targets the same ResId '099' that the Resource inserts
                 // create.
-                StringBuilder tourWizard = HelpDAL.AppendScriptStrBuilder(ScriptStrBuilder, @"--观光版向导类型
+                HelpDAL.AppendScriptStrBuilder(ScriptStrBuilder, @"--观光版向导类型
 				UPDATE [Resource] SET ViewType='" + WizType + @"' WHERE ResId='099'");
             }
             // The whole accumulated script is sent as one text in a single call. Statements
             // therefore run in append order, and a row is visible to later statements in the same
             // batch.
-            int ret = DBUtility.DbHelperSQL.ExecuteSqlByTime(ScriptStrBuilder.ToString());
-            // createTableResult is set once and never changed, so the caller gets true whenever no
-            // exception escapes ExecuteSqlByTime.
-            return createTableResult;
+            DBUtility.DbHelperSQL.ExecuteSqlByTime(ScriptStrBuilder.ToString());
+            // The caller gets true whenever no exception escapes ExecuteSqlByTime.
+            return true;
         }
     }
 }
