@@ -240,11 +240,8 @@ namespace WELRENIX
 
             // The table name is the project name followed by "_EA_APPROVALPROCESSCONFIGURATION".
             // For example, a project named "P1" is checked as
-            // "P1_EA_APPROVALPROCESSCONFIGURATION", column AUTHORIZATIONTYPE. When the column
-            // exists the ternary gives "_OLD", which is not "", so the method returns true. When
-            // the column is absent it gives "", so the method returns false. The return value is
-            // therefore the same as the existence check itself.
-            return (SQLServerDb.funSQL检查表字段是否存在(InstallData.Data_PeojectName + "_EA_APPROVALPROCESSCONFIGURATION", "AUTHORIZATIONTYPE", SqlStr) ? "_OLD" : "") != "" ;
+            // "P1_EA_APPROVALPROCESSCONFIGURATION", column AUTHORIZATIONTYPE.
+            return SQLServerDb.funSQL检查表字段是否存在(InstallData.Data_PeojectName + "_EA_APPROVALPROCESSCONFIGURATION", "AUTHORIZATIONTYPE", SqlStr);
         }
       
     }
