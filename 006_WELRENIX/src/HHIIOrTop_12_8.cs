@@ -24,25 +24,16 @@ namespace WELRENIX
             }
             // All script paths follow the pattern
             // StartupPath\InstallData\<PlasticDllName>\<DbOrTrance><name>.sql.
-            string[] paths = { Application.StartupPath, "InstallData", InstallData.PlasticDllName, InstallData.DbOrTrance + "HHIIOrTop_12_8.sql" };
             string SQL_InstallData = Path.Combine(Application.StartupPath, "InstallData", InstallData.PlasticDllName, InstallData.DbOrTrance + "HHIIOrTop_12_8.sql");
-            string[] path = { Application.StartupPath, "InstallData", InstallData.PlasticDllName, InstallData.DbOrTrance + "PUB_TABLE.sql" };
-            string SQL_PubTable = Path.Combine(path);
-            string[] paths1 = { Application.StartupPath, "InstallData", InstallData.PlasticDllName, InstallData.DbOrTrance + "OrTrace_A9_MIDDLE.sql" };
-            string SQL_InstallData_Trance = Path.Combine(paths1);
-            string[] paths2 = { Application.StartupPath, "InstallData", InstallData.PlasticDllName, InstallData.DbOrTrance + "OrTrace_XIUGAI.sql" };
-            string OrTrace_XIUGAI = Path.Combine(paths2);
-            string[] paths3 = { Application.StartupPath, "InstallData", InstallData.PlasticDllName, InstallData.DbOrTrance + "zhilizhijian.sql" };
-            string zhilizhijian = Path.Combine(paths3);
-            string[] paths4 = { Application.StartupPath, "InstallData", InstallData.PlasticDllName, InstallData.DbOrTrance + "HH_ZHANGBIAO.sql" };
-            string HH_ZHANGBIAO = Path.Combine(paths4);
-            string[] paths5 = { Application.StartupPath, "InstallData", InstallData.PlasticDllName, InstallData.DbOrTrance + "SENDXINDANGWEI.sql" };
-            string SENDXINDANGWEI = Path.Combine(paths5);
-            string FilePath = Path.Combine(paths);
-            string[] paths6 = { Application.StartupPath, "InstallData", InstallData.PlasticDllName, "GxBasFrm_Base.sql" };
-            string GxBasFrm_Base = Path.Combine(paths6);
-            string[] paths7 = { Application.StartupPath, "InstallData", InstallData.PlasticDllName, "GxBasFrm_Caption.sql" };
-            string GxBasFrm_Caption = Path.Combine(paths7);
+            string SQL_PubTable = Path.Combine(Application.StartupPath, "InstallData", InstallData.PlasticDllName, InstallData.DbOrTrance + "PUB_TABLE.sql");
+            string SQL_InstallData_Trance = Path.Combine(Application.StartupPath, "InstallData", InstallData.PlasticDllName, InstallData.DbOrTrance + "OrTrace_A9_MIDDLE.sql");
+            string OrTrace_XIUGAI = Path.Combine(Application.StartupPath, "InstallData", InstallData.PlasticDllName, InstallData.DbOrTrance + "OrTrace_XIUGAI.sql");
+            string zhilizhijian = Path.Combine(Application.StartupPath, "InstallData", InstallData.PlasticDllName, InstallData.DbOrTrance + "zhilizhijian.sql");
+            string HH_ZHANGBIAO = Path.Combine(Application.StartupPath, "InstallData", InstallData.PlasticDllName, InstallData.DbOrTrance + "HH_ZHANGBIAO.sql");
+            string SENDXINDANGWEI = Path.Combine(Application.StartupPath, "InstallData", InstallData.PlasticDllName, InstallData.DbOrTrance + "SENDXINDANGWEI.sql");
+            string FilePath = Path.Combine(Application.StartupPath, "InstallData", InstallData.PlasticDllName, InstallData.DbOrTrance + "HHIIOrTop_12_8.sql");
+            string GxBasFrm_Base = Path.Combine(Application.StartupPath, "InstallData", InstallData.PlasticDllName, "GxBasFrm_Base.sql");
+            string GxBasFrm_Caption = Path.Combine(Application.StartupPath, "InstallData", InstallData.PlasticDllName, "GxBasFrm_Caption.sql");
             //判断文件是否存在
             if (DBA_Func.FileIsExi(FilePath) == false || DBA_Func.FileIsExi(SQL_InstallData) == false || DBA_Func.FileIsExi(SQL_PubTable) == false || DBA_Func.FileIsExi(SQL_InstallData_Trance) == false || DBA_Func.FileIsExi(OrTrace_XIUGAI) == false || DBA_Func.FileIsExi(zhilizhijian) == false || DBA_Func.FileIsExi(HH_ZHANGBIAO) == false || DBA_Func.FileIsExi(SENDXINDANGWEI) == false || DBA_Func.FileIsExi(GxBasFrm_Base) == false || DBA_Func.FileIsExi(GxBasFrm_Caption) == false)
             {
@@ -109,10 +100,9 @@ namespace WELRENIX
 
 
             // DbOrTrance is only the file-name prefix; the filled main script runs as it stands.
-            string SqlcomStr = InstallDataScript;
             // The main script's result decides the return value; a value of 0 from To_ExecteSql
             // counts as failure. Errors from the earlier scripts do not change the result.
-            if (DBA_Func.To_ExecteSql(SqlStr,SqlcomStr).ToInt() == 0)
+            if (DBA_Func.To_ExecteSql(SqlStr,InstallDataScript).ToInt() == 0)
             {
                 return false;
             }
