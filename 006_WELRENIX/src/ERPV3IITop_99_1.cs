@@ -21,10 +21,9 @@ namespace WELRENIX
             {
                 InstallData = new Initial_SQLTableInstallData();
             }
-            string ProcessBarString = string.Empty;
             // Progress text is the prior text and function name, a line break, then the
             // explanation, with SqlStr appended after.
-            ProcessBarString = string.Concat(InstallData.ProcessBarString, InstallData.FunctionName, "\r\n", InstallData.Explain);
+            string ProcessBarString = string.Concat(InstallData.ProcessBarString, InstallData.FunctionName, "\r\n", InstallData.Explain);
             ProcessBarString += SqlStr;
             return base.Initial_SQLTableInstallData(ProcessBarString, InstallData);
         }

@@ -35,8 +35,7 @@ namespace WELRENIX
             {
                 InstallData = Auto_SQLTableInstallData();
             }
-            string strInstalls = string.Empty;
-            strInstalls = Initial_SQLTableInstalls.GetInstance().Initial_Belrator_ProductOut(InstallData);
+            string strInstalls = Initial_SQLTableInstalls.GetInstance().Initial_Belrator_ProductOut(InstallData);
             // Caller SQL goes after the product-output SQL, so the tables it adds are created
             // after that table.
             strInstalls = System.String.Concat(strInstalls, SqlStr);

@@ -38,11 +38,10 @@ namespace WELRENIX
             {
                 InstallData = Auto_SQLTableInstallData();
             }
-            string strInstalls = string.Empty;
             // Double-product-output SQL comes first, then retail-order SQL, then the caller's SQL,
             // and the whole string is passed to the 12_8 overload, which puts the product-output
             // SQL in front of it.
-            strInstalls = System.String.Concat(Initial_SQLTableInstalls.GetInstance().Initial_Belrator_DoubleProductOutNew(InstallData), Initial_SQLTableInstalls.GetInstance().Initial_Belrator_RetailOrderNew(InstallData));
+            string strInstalls = System.String.Concat(Initial_SQLTableInstalls.GetInstance().Initial_Belrator_DoubleProductOutNew(InstallData), Initial_SQLTableInstalls.GetInstance().Initial_Belrator_RetailOrderNew(InstallData));
             strInstalls = System.String.Concat(strInstalls, SqlStr);
             return base.Initial_SQLTableInstallData(strInstalls,InstallData);
 

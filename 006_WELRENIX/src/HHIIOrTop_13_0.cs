@@ -23,9 +23,8 @@ namespace WELRENIX
                 // With no install data passed in, the default table install data is loaded here.
                 InstallData = HHIITopTableDataInstallBLL.Get_Initial_SQLTableInstallData();
             }
-            string SQLCmdText = string.Empty;
             //先正常安装
-            SQLCmdText = StringHelper.GetStringN(TableDataInstallFilter_p.GetSQLtext(null, InstallData.RALMEVELTableInstallData_List),
+            string SQLCmdText = StringHelper.GetStringN(TableDataInstallFilter_p.GetSQLtext(null, InstallData.RALMEVELTableInstallData_List),
                 TableDataInstallFilter_p.GetSQLPatch(InstallData.RALMEVELTableInstallData_List));
             // Extra SQL goes after the normal install text and its patch, so it runs last.
             SQLCmdText = StringHelper.GetStringN(SQLCmdText, SqlStr);
