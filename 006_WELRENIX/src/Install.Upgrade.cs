@@ -128,10 +128,10 @@ namespace WELRENIX
                 }
                 //20221107升级版本结束
 
-                var xmlRevert = CreateInterfaceFactory.CreateInterface(EditionName);
+                var installer = CreateInterfaceFactory.CreateInterface(EditionName);
                 if (!VersionOld.ObjectNull())
                 {
-                    xmlRevert.UpgradeSuccessReLoad(); //重新加载预警和报表数据，导致卡顿
+                    installer.UpgradeSuccessReLoad(); //重新加载预警和报表数据，导致卡顿
                 }
 
                 if (EditionName.Right(3) == "773")
