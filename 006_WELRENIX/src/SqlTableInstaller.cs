@@ -16,7 +16,7 @@ namespace WELRENIX
 			{
 				InstallData = InitInstallData();
 			}
-			var cmmd = new string[]
+			var fields = new string[]
 			{
                 "in_InstallID,InstallName,InstallCode_ZB,TableCode,InstallComName,InstallMarketType,InstallDateTime,CreateTime,SavePath,backup1,backup2,ResultStatus,InstallPhoto,Remark,PlatformType,PackageName,Cloud_Id,Cloud_Installation_Set_Id,Cloud_Interface_Id,Create_By,Create_DateTime,Operate_By,Operate_DateTime,PullPushCreateNo,CustomerTel,CustomerCard,ParameterCode,SignonNo,SignonCategory,WorkType,WorkFlowNo,SignOnFormNo,RecordType,Update_DateTime,IsReplaceLabelPerson"
                 ,InstallData.InstallID
@@ -55,7 +55,7 @@ namespace WELRENIX
 				,InstallData.Update_DateTime
 				,InstallData.IsReplaceLabelPerson
 			};
-			string DataStr = string.Join(",,,", cmmd);
+			string DataStr = string.Join(",,,", fields);
 			string Script = string.Format(InstallDataScript, SqlStr, DataStr);
 			DBHelper.CreateSqlStringAndExecuteSQL(Script);
 			return Convert.ToInt32(DBHelper.GetStringSingle(DataStr)) > 0;
