@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 namespace WELRENIX
 {
-    using InstallDataKind = Initial_SQLTableInstallData;
     /*========视图层次======*/
 
     /// <summary>
@@ -23,15 +22,15 @@ namespace WELRENIX
 
         public override bool Initial_SQLTableInstallData()
         {
-            // The empty string together with NULL asks the overload below to pick the install data
+            // The empty string together with null asks the overload below to pick the install data
             // itself and add no extra SQL.
-            return this.Initial_SQLTableInstallData("", InstallDataKind.NULL);
+            return this.Initial_SQLTableInstallData("", null);
         }
         public bool Initial_SQLTableInstallData(string SqlStr, Initial_SQLTableInstallData InstallData)
         {
-            // NULL means the caller gave no install data, so it is resolved here before any SQL is
+            // null means the caller gave no install data, so it is resolved here before any SQL is
             // built.
-            if (InstallData == InstallDataKind.NULL)
+            if (InstallData == null)
             {
                 InstallData = Auto_SQLTableInstallData();
             }

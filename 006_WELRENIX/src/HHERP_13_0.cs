@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 namespace WELRENIX
 {
-    using InstallDataKind = Initial_SQLTableInstallData;
     /*========视图层次======*/
 
     /// <summary>
@@ -26,7 +25,7 @@ namespace WELRENIX
         /// </summary>
         public override bool Initial_SQLTableInstallData()
         {
-            return this.Initial_SQLTableInstallData("", InstallDataKind.NULL);
+            return this.Initial_SQLTableInstallData("", null);
         }
         /// <summary>
         /// Hides the 12_8 overload rather than overriding it, so which one runs depends on the
@@ -34,7 +33,7 @@ namespace WELRENIX
         /// </summary>
         public new bool Initial_SQLTableInstallData(string SqlStr, Initial_SQLTableInstallData InstallData)
         {
-            if (InstallData == InstallDataKind.NULL)
+            if (InstallData == null)
             {
                 InstallData = Auto_SQLTableInstallData();
             }

@@ -8,11 +8,6 @@ namespace WELRENIX
     /// </summary>
     public partial class Initial_SQLTableInstallData
     {
-        /// <summary>
-        /// 未指定安装数据
-        /// </summary>
-        public static readonly Initial_SQLTableInstallData NULL = null;
-
         #region 安装记录
         public string InstallID { get; set; } = string.Empty;
         public string InstallName { get; set; } = string.Empty;
